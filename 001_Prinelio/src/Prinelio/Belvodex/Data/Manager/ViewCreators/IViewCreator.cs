@@ -1,0 +1,9 @@
+using System.Windows.Controls;
+
+namespace Prinelio.Belvodex.Data.Manager.ViewCreators
+{
+    public interface IViewCreator
+    {
+        UserControl CreateView();
+    }
+}

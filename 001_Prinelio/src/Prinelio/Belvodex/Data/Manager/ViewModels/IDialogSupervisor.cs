@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace Prinelio.Belvodex.Data.Manager.ViewModels
+{
+    public interface IDialogSupervisor
+    {
+        Form ViewHost { get; set; }
+    }
+}

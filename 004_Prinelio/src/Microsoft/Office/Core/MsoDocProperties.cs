@@ -1,0 +1,14 @@
+using System.Runtime.InteropServices;
+
+namespace Microsoft.Office.Core
+{
+    [TypeIdentifier("2df8d04c-5bfa-101b-bde5-00aa0044de52", "Microsoft.Office.Core.MsoDocProperties")]
+    public enum MsoDocProperties
+    {
+        msoPropertyTypeNumber = 1,
+        msoPropertyTypeBoolean,
+        msoPropertyTypeDate,
+        msoPropertyTypeString,
+        msoPropertyTypeFloat
+    }
+}

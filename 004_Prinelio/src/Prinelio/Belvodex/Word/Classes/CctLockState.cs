@@ -1,0 +1,10 @@
+namespace prinelio.belvodex.Word.Classes
+{
+    public enum CctLockState
+    {
+        UnlockControl = 1,
+        LockControl = 2,
+        UnlockContent = 3,
+        LockContent = 4
+    }
+}

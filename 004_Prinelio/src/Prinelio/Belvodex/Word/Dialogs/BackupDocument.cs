@@ -1,0 +1,76 @@
+using Microsoft.Office.Interop.Word;
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using prinelio.belvodex.Word.Classes;
+using prinelio.belvodex.Share.Classes;
+
+namespace prinelio.belvodex.Word.Dialogs
+{
+    public partial class BackupDocument : Form
+    {
+        Docu originalDocument;
+
+        public BackupDocument()
+        {
+            InitializeComponent();
+        }
+
+        private void GetFolder_Click(object sender, EventArgs e)
+        {
+            FolderDialog FolderDialog01 = new FolderDialog();
+
+            FolderDialog01.Rootfolder = Environment.SpecialFolder.Desktop;
+            if (FolderDialog01.ShowDialog() == DialogResult.OK)
+            {
+                NewFileFolder.Text = FolderDialog01.SelectedPath;
+            }
+        }
+
+        private void BackupDocument_Load(object sender, EventArgs e)
+        {
+            this.Icon = IconCrawler.GetIconByName("prinelioIco32");
+            originalDocument = new Docu(Globals.ThisAddIn.Application.ActiveDocument);
+
+            EmbedPictures.Text += " (" + originalDocument.CountLinkedPictures().ToString() + ")";
+            EmbedCharts.Text += " (" + originalDocument.CountLinkedCharts().ToString() + ")";
+            EmbedOle.Text += " (" + originalDocument.CountLinkedOle().ToString() + ")";
+
+            NewFileFolder.Text = originalDocument.Path;
+            NewFileName.Text = originalDocument.Name;
+        }
+
+        private void OK_Click(object sender, EventArgs e)
+        {
+            // Speichern des übergebenen Dokuments, respektive der letzten Version
+            originalDocument.Save();
+
+            // Erstellung einer Kopie durch Neuanlage und Speichern unter neuem Namen
+            Docu newDocument = new Docu(Globals.ThisAddIn.Application.Documents.Add(originalDocument.Fullname, Type.Missing, Type.Missing, Type.Missing));
+            newDocument.TemporaryFullname = NewFileFolder.Text.ToString() + "\\" + NewFileName.Text.ToString();
+            newDocument.SaveAs(newDocument.TemporaryFullname);
+
+            // Bilder einbetten (nur in der Kopie)
+            if (EmbedPictures.Checked)
+            {
+                newDocument.EmbedLinkedPictures();
+            }
+
+            // Diagramme einbetten (nur in der Kopie)
+            if (EmbedCharts.Checked)
+            {
+                newDocument.EmbedLinkedCharts();
+            }
+
+            // PDF erzeugen (nur aus der Kopie)
+            if (CreatePDF.Checked)
+            {
+                newDocument.ExportAsPDF(newDocument.TemporaryFullname, true);
+            }
+
+            // Kopie schließen
+            object saveChanges = true;
+            newDocument.Close(ref saveChanges);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Prinelio.Belvodex.Word.Executer
+{
+    class EmbedLinkedPicturesExecuter : IExecuter
+    {
+        public void Execute(bool pressed = false)
+        {
+            var doc = new Models.Docu();
+            doc.EmbedLinkedPictures();
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Prinelio.Belvodex.Word.Executer
+{
+    interface IExecuter
+    {
+        void Execute(bool pressed = false);
+    }
+}

@@ -1,0 +1,11 @@
+namespace Prinelio.Belvodex.Word.Executer
+{
+    class PageColumnsUpExecuter : IExecuter
+    {
+        public void Execute(bool pressed = false)
+        {
+            Globals.ThisAddIn.Application.ActiveWindow.View.Zoom.PageColumns++;
+            Globals.ThisAddIn.SelectionChangeObserver.NotifyObservers();
+        }
+    }
+}

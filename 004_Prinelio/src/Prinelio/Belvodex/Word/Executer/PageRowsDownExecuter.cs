@@ -1,0 +1,11 @@
+namespace Prinelio.Belvodex.Word.Executer
+{
+    class PageRowsDownExecuter : IExecuter
+    {
+        public void Execute(bool pressed = false)
+        {
+            Globals.ThisAddIn.Application.ActiveWindow.View.Zoom.PageRows--;
+            Globals.ThisAddIn.SelectionChangeObserver.NotifyObservers();
+     }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Prinelio.Belvodex.Word.Executer
+{
+    class PageZoomDownExecuter : IExecuter
+    {
+        public void Execute(bool pressed = false)
+        {
+            Globals.ThisAddIn.Application.ActiveWindow.View.Zoom.Percentage--;
+            Globals.ThisAddIn.SelectionChangeObserver.NotifyObservers();
+        }
+    }
+}

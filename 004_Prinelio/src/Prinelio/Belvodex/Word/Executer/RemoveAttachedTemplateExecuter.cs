@@ -1,0 +1,15 @@
+using Microsoft.Office.Interop.Word;
+
+namespace Prinelio.Belvodex.Word.Executer
+{
+    class RemoveAttachedTemplateExecuter : IExecuter
+    {
+        public void Execute(bool pressed = false)
+        {
+            Document document = Globals.ThisAddIn.Application.ActiveDocument;
+            object templatePath = null;
+
+            document.set_AttachedTemplate(ref templatePath);
+        }
+    }
+}

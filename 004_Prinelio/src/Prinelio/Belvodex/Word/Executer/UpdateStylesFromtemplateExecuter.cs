@@ -1,0 +1,10 @@
+namespace Prinelio.Belvodex.Word.Executer
+{
+    class UpdateStylesFromtemplateExecuter : IExecuter
+    {
+        public void Execute(bool pressed = false)
+        {
+            Globals.ThisAddIn.Application.ActiveDocument.UpdateStyles();
+        }
+    }
+}
