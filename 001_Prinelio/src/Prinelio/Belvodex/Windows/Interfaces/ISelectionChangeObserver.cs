@@ -1,0 +1,7 @@
+namespace Prinelio.Belvodex.Windows.Interfaces
+{
+    public interface ISelectionChangeObserver
+    {
+        void OnSelectionChange();
+    }
+}

@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace prinelio.belvodex.Tests
+{
+    /// <summary>
+    /// Answers the modal windows that a job opens (message boxes, file and folder dialogs, the add-ins' own dialogs),
+    /// one step a window, in the order they appear; a window without a step is cancelled and reported.
+    /// </summary>
+    public sealed class ModalDriver : IDisposable
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        private readonly Queue<Action<Form>> steps;
+        private readonly HashSet<Form> seen = new HashSet<Form>();
+        private readonly Timer timer = new Timer { Interval = 50 };
+
+        public ModalDriver(params Action<Form>[] steps)
+        {
+            this.steps = new Queue<Action<Form>>(steps);
+            timer.Tick += (sender, e) => Answer();
+            timer.Start();
+        }
+
+        /// <summary>The texts of the message boxes answered, in order.</summary>
+        public List<string> Messages { get; } = new List<string>();
+
+        public List<string> Unexpected { get; } = new List<string>();
+
+        public bool Done => steps.Count == 0;
+
+        private void Answer()
+        {
+            foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !seen.Contains(f)).ToList())
+            {
+                seen.Add(form);
+                var text = MessageText(form);
+                if (text != null) Messages.Add(text);
+                if (steps.Count == 0)
+                {
+                    Unexpected.Add(text ?? form.Text);
+                    form.DialogResult = DialogResult.Cancel;
+                    continue;
+                }
+                steps.Dequeue()(form);
+            }
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+            if (Unexpected.Any()) throw new InvalidOperationException("Unerwartete Fenster: " + string.Join(" | ", Unexpected));
+        }
+
+        /// <summary>The text of a message box, null for any other window.</summary>
+        public static string MessageText(Form form)
+        {
+            return form.GetType().GetField("msgbox_text", Any)?.GetValue(form) as string;
+        }
+
+        /// <summary>A step that closes the window with the given result (a message box's button).</summary>
+        public static Action<Form> Press(DialogResult result)
+        {
+            return form => form.DialogResult = result;
+        }
+
+        /// <summary>A step that chooses a file in an open or save file dialog.</summary>
+        public static Action<Form> ChooseFile(string path)
+        {
+            return form =>
+            {
+                var dialog = Owner(form);
+                typeof(FileDialog).GetField("fileNames", Any).SetValue(dialog, new[] { path });
+                form.DialogResult = DialogResult.OK;
+            };
+        }
+
+        /// <summary>A step that chooses a folder in a folder browser dialog.</summary>
+        public static Action<Form> ChooseFolder(string path)
+        {
+            return form =>
+            {
+                typeof(FolderBrowserDialog).GetField("selectedPath", Any).SetValue(Owner(form), path);
+                form.DialogResult = DialogResult.OK;
+            };
+        }
+
+        /// <summary>A step that works an add-in's own dialog through its controls, then closes it.</summary>
+        public static Action<Form> Work<TForm>(Action<TForm> work) where TForm : Form
+        {
+            return form =>
+            {
+                work((TForm)form);
+                if (form.Visible) form.Close();
+            };
+        }
+
+        /// <summary>A control of a form by its designer name.</summary>
+        public static T Control<T>(Form form, string name) where T : System.Windows.Forms.Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static object Owner(Form form)
+        {
+            return form.GetType().GetField("owner", Any).GetValue(form);
+        }
+    }
+}
