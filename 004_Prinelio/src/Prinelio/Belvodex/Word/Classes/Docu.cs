@@ -1,4 +1,3 @@
-using prinelio.belvodex.Share.enums;
 using Microsoft.Office.Interop.Word;
 using System;
 
@@ -278,6 +277,88 @@ namespace prinelio.belvodex.Word.Classes
                 }
             }
             System.Windows.Forms.MessageBox.Show($"{changedControls} geänderte Elemente, {ignoredControls} ignoriert.");
+        }
+
+        /// <summary>
+        /// Dokument speichern
+        /// </summary>
+        public void Save()
+        {
+            thisDocument.Save();
+        }
+
+        /// <summary>
+        /// Dokument unter dem angegebenen Pfad speichern
+        /// </summary>
+        public void SaveAs(string Fullname)
+        {
+            object fileName = Fullname;
+            thisDocument.SaveAs2(ref fileName);
+        }
+
+        /// <summary>
+        /// Dokument als PDF (wahlweise PDF/A) unter dem Pfad mit der Endung .pdf ausgeben
+        /// </summary>
+        public void ExportAsPDF(string Fullname, bool PdfA)
+        {
+            thisDocument.ExportAsFixedFormat(System.IO.Path.ChangeExtension(Fullname, ".pdf"), WdExportFormat.wdExportFormatPDF, UseISO19005_1: PdfA);
+        }
+
+        /// <summary>
+        /// Dokument schließen, wahlweise mit Speichern
+        /// </summary>
+        public void Close(ref object SaveChanges)
+        {
+            thisDocument.Close(ref SaveChanges);
+        }
+
+        /// <summary>
+        /// Setzt die Schrift aller Absätze auf die Textschrift des Designs
+        /// </summary>
+        public void SetParagraphFontToTheme()
+        {
+            foreach (Paragraph paragraph in thisDocument.Paragraphs)
+            {
+                paragraph.Range.Font.Name = "+Body";
+            }
+        }
+
+        /// <summary>
+        /// Wird die Absatz- oder Zeichenformatvorlage im Dokument verwendet?
+        /// </summary>
+        public bool IsStyleUsed(Style style)
+        {
+            Find find = thisDocument.Content.Find;
+            find.ClearFormatting();
+            find.Text = "";
+            find.set_Style(style);
+            return find.Execute();
+        }
+
+        /// <summary>
+        /// Löscht die genannten Formatvorlagen aus dem Dokument
+        /// </summary>
+        public void RemoveStyles(System.Collections.Generic.IEnumerable<string> styleNames)
+        {
+            foreach (string name in styleNames)
+            {
+                thisDocument.Styles[name].Delete();
+            }
+        }
+
+        /// <summary>
+        /// Entfernt die Listennummerierung aus den Absätzen in den gewählten Überschriftformaten
+        /// </summary>
+        public void RemoveHeadingNumbering(System.Collections.Generic.IEnumerable<string> headingStyles)
+        {
+            var styles = new System.Collections.Generic.List<string>(headingStyles);
+            foreach (Paragraph paragraph in thisDocument.Paragraphs)
+            {
+                if (styles.Contains(((Style)paragraph.Range.Style).NameLocal))
+                {
+                    paragraph.Range.ListFormat.RemoveNumbers();
+                }
+            }
         }
     }
 }

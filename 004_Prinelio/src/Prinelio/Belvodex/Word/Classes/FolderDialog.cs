@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace prinelio.belvodex.Word.Classes
 {
-    internal class FolderDialog
+    internal class FolderDialog : IDisposable
     {
         private System.Windows.Forms.FolderBrowserDialog thisDialog;
 
@@ -67,6 +67,14 @@ namespace prinelio.belvodex.Word.Classes
         {
             var result = thisDialog.ShowDialog();
             return result;
+        }
+
+        /// <summary>
+        /// Gibt den Dialog frei
+        /// </summary>
+        public void Dispose()
+        {
+            thisDialog.Dispose();
         }
     }
 }

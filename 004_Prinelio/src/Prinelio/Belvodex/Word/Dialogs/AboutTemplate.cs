@@ -93,5 +93,33 @@ namespace prinelio.belvodex.Word.Dialogs
             }
             
         }
+
+        private Boolean StyleIsUsed(Microsoft.Office.Interop.Word.Style style)
+        {
+            return new Classes.Docu(Globals.ThisAddIn.Application.ActiveDocument).IsStyleUsed(style);
+        }
+
+        private void RemoveParagraphStyle_Click(object sender, EventArgs e)
+        {
+            RemoveSelectedStyles(ParagraphStyleList);
+        }
+
+        private void RemoveCharacterStyle_Click(object sender, EventArgs e)
+        {
+            RemoveSelectedStyles(CharacterStyleList);
+        }
+
+        /// <summary>
+        /// markierte Formatvorlagen aus dem Dokument und der Liste löschen
+        /// </summary>
+        private void RemoveSelectedStyles(ListView styleList)
+        {
+            var items = styleList.SelectedItems.Cast<ListViewItem>().ToList();
+            new Classes.Docu(Globals.ThisAddIn.Application.ActiveDocument).RemoveStyles(items.Select(item => item.SubItems[1].Text));
+            foreach (ListViewItem item in items)
+            {
+                styleList.Items.Remove(item);
+            }
+        }
     }
 }

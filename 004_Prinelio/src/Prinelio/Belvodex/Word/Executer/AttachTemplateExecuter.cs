@@ -1,4 +1,6 @@
 using Microsoft.Office.Interop.Word;
+using prinelio.belvodex.Word;
+using prinelio.belvodex.Word.Classes;
 
 namespace Prinelio.Belvodex.Word.Executer
 {
@@ -6,9 +8,9 @@ namespace Prinelio.Belvodex.Word.Executer
     {
         public void Execute(bool pressed = false)
         {
-            var dialog = new Models.FileDialog();
+            var dialog = new FileDialog();
 
-            dialog.SetFilter(Enums.Filtertype.DOTXonly);
+            dialog.SetFilter(FileDialog.Filtertype.DOTXonly);
 
             if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {

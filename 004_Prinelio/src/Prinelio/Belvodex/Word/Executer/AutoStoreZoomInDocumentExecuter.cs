@@ -1,6 +1,4 @@
-using Prinelio.Belvodex.Data.Engines;
-using Prinelio.Belvodex.Data.Enums;
-using Microsoft.Win32;
+using prinelio.belvodex.Share.Data;
 
 namespace Prinelio.Belvodex.Word.Executer
 {
@@ -8,10 +6,7 @@ namespace Prinelio.Belvodex.Word.Executer
     {
         public void Execute(bool pressed = false)
         {
-            using (RegistryEngine engine = new RegistryEngine(  RegistryHive.CurrentUser, OfficeScope.Word))
-            {
-                engine.SetKeyAndValue<bool>("ZoomAutoSave", pressed);
-            }
+            Registry.SetViewZoomAutoSave(pressed);
         }
     }
 }

@@ -1,4 +1,5 @@
 using Prinelio.Belvodex.Word.Models;
+using prinelio.belvodex.Word.Classes;
 using System;
 
 namespace Prinelio.Belvodex.Word.Executer

@@ -1,4 +1,5 @@
 using Microsoft.Office.Interop.Word;
+using prinelio.belvodex.Word;
 
 namespace Prinelio.Belvodex.Word.Executer
 {

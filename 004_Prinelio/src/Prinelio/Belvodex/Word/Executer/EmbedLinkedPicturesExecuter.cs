@@ -1,10 +1,12 @@
+using prinelio.belvodex.Word.Classes;
+
 namespace Prinelio.Belvodex.Word.Executer
 {
     class EmbedLinkedPicturesExecuter : IExecuter
     {
         public void Execute(bool pressed = false)
         {
-            var doc = new Models.Docu();
+            var doc = new Docu();
             doc.EmbedLinkedPictures();
         }
     }

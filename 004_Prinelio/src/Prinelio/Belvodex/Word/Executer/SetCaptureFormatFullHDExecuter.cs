@@ -1,4 +1,5 @@
 using Prinelio.Belvodex.Word.Models;
+using prinelio.belvodex.Word.Classes;
 
 namespace Prinelio.Belvodex.Word.Executer
 {
@@ -6,8 +7,7 @@ namespace Prinelio.Belvodex.Word.Executer
     {
         public void Execute(bool pressed = false)
         {
-            var window = new WindowModel();
-            window.CaptureFormat(Enums.CaptureSize.FullHD);
+            RibbonHandler.CaptureFormat(RibbonHandler.CaptureSize.FullHD);
         }
     }
 }

@@ -1,10 +1,13 @@
+using prinelio.belvodex.Word;
+using prinelio.belvodex.Word.Classes;
+
 namespace Prinelio.Belvodex.Word.Executer
 {
     class SetParagraphFontToThemeExecuter : IExecuter
     {
         public void Execute(bool pressed = false)
         {
-            Models.Docu doc = new Models.Docu(Globals.ThisAddIn.Application.ActiveDocument);
+            Docu doc = new Docu(Globals.ThisAddIn.Application.ActiveDocument);
 
             doc.SetParagraphFontToTheme();
         }

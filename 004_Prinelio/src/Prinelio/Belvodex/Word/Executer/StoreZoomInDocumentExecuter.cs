@@ -1,4 +1,5 @@
 using Microsoft.Office.Interop.Word;
+using prinelio.belvodex.Word.Classes;
 
 namespace Prinelio.Belvodex.Word.Executer
 {
@@ -6,7 +7,7 @@ namespace Prinelio.Belvodex.Word.Executer
     {
         public void Execute(bool pressed = false)
         {
-            var doc = new Prinelio.Belvodex.Word.Models.Docu();
+            var doc = new Docu();
 
             doc.StoreViewZoom();
         }

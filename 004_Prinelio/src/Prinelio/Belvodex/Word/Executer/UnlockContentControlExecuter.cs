@@ -1,4 +1,5 @@
-using Prinelio.Belvodex.Word.Enums;
+using prinelio.belvodex.Word.Classes;
+using prinelio.belvodex.Word;
 
 namespace Prinelio.Belvodex.Word.Executer
 {
@@ -6,7 +7,7 @@ namespace Prinelio.Belvodex.Word.Executer
     {
         public void Execute(bool pressed = false)
         {
-            var doc = new Models.Docu(Globals.ThisAddIn.Application.ActiveDocument);
+            var doc = new Docu(Globals.ThisAddIn.Application.ActiveDocument);
 
             doc.SetContentControlLock(CctLockState.UnlockControl);
         }

@@ -1,4 +1,5 @@
 using Prinelio.Belvodex.Word.Models;
+using prinelio.belvodex.Word.Classes;
 
 namespace Prinelio.Belvodex.Word.Executer
 {
@@ -6,9 +7,7 @@ namespace Prinelio.Belvodex.Word.Executer
     {
         public void Execute(bool pressed = false)
         {
-            var typesetter = new AbbreviationTypesetter();
-
-            typesetter.UpdateToc();
+            RibbonHandler.UpdateAbbreviationTOC();
         }
     }
 }

@@ -1,3 +1,5 @@
+using prinelio.belvodex.Word;
+
 namespace Prinelio.Belvodex.Word.Executer
 {
     class UpdateStylesFromtemplateExecuter : IExecuter

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using System.Windows;
+using prinelio.belvodex.Word;
 
 namespace Prinelio.Belvodex.Word.Models
 {

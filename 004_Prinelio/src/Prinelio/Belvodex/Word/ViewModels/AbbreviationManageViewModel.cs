@@ -11,12 +11,11 @@ namespace Prinelio.Belvodex.Word.ViewModels
     using System.Windows.Forms;
     using System.Windows.Input;
     using Prinelio.Belvodex.Data;
-    using Prinelio.Belvodex.Data.Engines;
-    using Prinelio.Belvodex.Data.Enums;
     using Prinelio.Belvodex.Windows;
     using Prinelio.Belvodex.Word.Models;
     using Prinelio.Belvodex.Word.Processors;
     using Microsoft.Win32;
+    using prinelio.belvodex.Word;
 
     #endregion
 
@@ -92,17 +91,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
 
         private string GetMasterFile()
         {
-            using (var registryEngine = new RegistryEngine(RegistryHive.CurrentUser, OfficeScope.LocalMachine))
-            {
-                string subKey = "AbbreviationMasterFile";
-
-                if (registryEngine.KeyExists(subKey))
-                {
-                    return registryEngine.GetValueByKey<string>(subKey);
-                }
-
-                return Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\imaginado\Abkürzungsliste.xml";
-            }
+            return prinelio.belvodex.Share.Data.Registry.GetAbbreviationMasterfile();
         }
 
         private ObservableCollection<Abbreviation> ImportFromMasterfile()

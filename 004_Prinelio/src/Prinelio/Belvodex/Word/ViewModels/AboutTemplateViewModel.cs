@@ -8,6 +8,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
     using Prinelio.Belvodex.Windows;
     using Prinelio.Belvodex.Word.Models;
     using System.Diagnostics;
+    using prinelio.belvodex.Word;
 
     #endregion
 

@@ -1,10 +1,12 @@
 using Prinelio.Belvodex.Windows;
 using Prinelio.Belvodex.Word.Models;
+using prinelio.belvodex.Word.Classes;
 using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using System.Windows.Input;
+using prinelio.belvodex.Word;
 
 namespace Prinelio.Belvodex.Word.ViewModels
 {

@@ -9,6 +9,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Input;
 using System.Xml.Linq;
+using prinelio.belvodex.Word;
 
 namespace Prinelio.Belvodex.Word.ViewModels
 {

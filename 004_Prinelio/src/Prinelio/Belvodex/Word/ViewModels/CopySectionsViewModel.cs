@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Input;
+using prinelio.belvodex.Word;
 
 namespace Prinelio.Belvodex.Word.ViewModels
 {

@@ -10,6 +10,7 @@ using System.Windows.Input;
 using Microsoft.Office.Interop.Word;
 using System.Windows.Data;
 using System.Windows.Forms;
+using prinelio.belvodex.Word;
 
 namespace Prinelio.Belvodex.Word.ViewModels
 {

@@ -7,6 +7,7 @@ namespace Prinelio.Belvodex.Word.ViewModels {
   using Prinelio.Belvodex.Windows;
   using Models;
   using Microsoft.Office.Interop.Word;
+  using prinelio.belvodex.Word;
 
   public partial class TodoManagerViewModel : Prinelio.Belvodex.Windows.ViewModelBase {
 
