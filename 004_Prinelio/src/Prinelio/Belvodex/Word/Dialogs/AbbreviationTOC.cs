@@ -38,7 +38,7 @@ namespace prinelio.belvodex.Word.Dialogs
 
             int firstEntry;
             firstEntry = 1;
-            foreach (var abbreviation in _abbreviations)
+            foreach (Abbreviation abbreviation in _abbreviations)
             {
                 if (WithUnusedAbbreviations.Checked == true)
                 {
