@@ -46,7 +46,9 @@ namespace prinelio.belvodex.Tests
                     form.DialogResult = DialogResult.Cancel;
                     continue;
                 }
-                steps.Dequeue()(form);
+                // after this tick: Mono fires no timer tick while one runs, so a window that the step opens gets answered
+                var step = steps.Dequeue();
+                form.BeginInvoke((Action)(() => step(form)));
             }
         }
 
@@ -68,14 +70,14 @@ namespace prinelio.belvodex.Tests
             return form => form.DialogResult = result;
         }
 
-        /// <summary>A step that chooses a file in an open or save file dialog.</summary>
+        /// <summary>A step that chooses a file in an open or save file dialog (types it and presses Open/Save).</summary>
         public static Action<Form> ChooseFile(string path)
         {
             return form =>
             {
                 var dialog = Owner(form);
-                typeof(FileDialog).GetField("fileNames", Any).SetValue(dialog, new[] { path });
-                form.DialogResult = DialogResult.OK;
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
             };
         }
 
