@@ -1,5 +1,4 @@
-// Stand-in for Word's collections and parts of a document: paragraphs, sections with page setup and headers/footers,
-// the selection, content controls, inline and floating shapes with their links, fields.
+// Stand-in for Word's paragraphs, sections (page setup, headers, footers), selection, content controls, shapes, fields.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -106,7 +106,7 @@ namespace Microsoft.Office.Interop.Word
     public interface Range
     {
         string Text { get; set; }
-        object Style { get; }
+        dynamic Style { get; }
         void set_Style(ref object prop);
         Font Font { get; }
         Find Find { get; }
@@ -155,7 +155,7 @@ namespace Microsoft.Office.Interop.Word
 
         /// <summary>The character style that all of the range has, else its first paragraph's style; set: a style or its
         /// name. Public with a setter for late binding (cc.Range.Style = name), as COM's property is.</summary>
-        public object Style
+        public dynamic Style
         {
             get
             {

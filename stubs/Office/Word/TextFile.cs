@@ -1,5 +1,4 @@
-// Stand-in for Word's file formats: a document is UTF-8 text, one paragraph a line, a line holding only a form feed
-// starting a new section; {{...}} markings keep what the add-in's jobs need across a save (see README).
+// Stand-in for Word's file formats: UTF-8 text, one paragraph a line, with {{...}} markings (see README).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,7 +13,7 @@ namespace Microsoft.Office.Interop.Word
     {
         private static readonly Regex Token = new Regex(@"\{\{(\w+)(?: ([^}]*))?\}\}");
 
-        /// <summary>Reads a file: paragraphs with {{Style name}}, {{List number}} and inline shapes ({{Picture}},
+        /// <summary>Reads a file: a line holding only a form feed starts a section; paragraphs with {{Style name}}, {{List number}} and inline shapes ({{Picture}},
         /// {{LinkedPicture file}}, {{Chart}}, {{Chart file}}, {{LinkedOLEObject file}}, ...); and lines for the
         /// document: {{Property name=value}}, {{Table style}}, {{Shape LinkedPicture file}}, {{BuildingBlock type=name}}.</summary>
         internal static void Load(DocumentClass doc, string path)
