@@ -1,4 +1,3 @@
-using prinelio.belvodex.Excel.Properties;
 using System;
 using System.Windows.Forms;
 
@@ -74,6 +73,30 @@ namespace prinelio.belvodex.Excel.Classes
             MessageBox.Show("Spalten: " + _worksheet.UsedRange.Columns.Count + "\n" +
                 " Zeilen: " + _worksheet.UsedRange.Rows.Count + "\n" +
                 " Bereich: " + _worksheet.UsedRange.get_Address(Missing, Missing, Excel.XlReferenceStyle.xlA1, Missing, Missing));
+        }
+
+        public void SetRowHeight(long rowHeight)
+        {
+            if (UI.Ribbon.UseSelection)
+            {
+                Globals.ThisAddIn.Application.Selection.RowHeight = rowHeight;
+            }
+            else
+            {
+                _worksheet.UsedRange.RowHeight = rowHeight;
+            }
+        }
+
+        public void SetColumnWidth(long columnWidth)
+        {
+            if (UI.Ribbon.UseSelection)
+            {
+                Globals.ThisAddIn.Application.Selection.ColumnWidth = columnWidth;
+            }
+            else
+            {
+                _worksheet.UsedRange.ColumnWidth = columnWidth;
+            }
         }
 
         public void ToggleFormulaHighlight(bool isPressed)

@@ -1,3 +1,4 @@
+using prinelio.belvodex.Excel;
 using Microsoft.Office.Tools;
 using System;
 using System.Collections.Generic;
