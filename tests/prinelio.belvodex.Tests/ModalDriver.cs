@@ -46,7 +46,9 @@ namespace prinelio.belvodex.Tests
                     form.DialogResult = DialogResult.Cancel;
                     continue;
                 }
-                steps.Dequeue()(form);
+                // the step runs in the window's own loop, so that the windows it opens are answered too
+                var step = steps.Dequeue();
+                form.BeginInvoke(new Action(() => step(form)));
             }
         }
 

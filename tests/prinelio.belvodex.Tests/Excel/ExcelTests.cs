@@ -103,16 +103,14 @@ namespace prinelio.belvodex.Tests.Excel
         {
             Open("[Tabelle1]\n1\n[Tabelle2]\n2\n[Tabelle3] hidden\n3");
             var sheets = App.Sheets.Cast<Worksheet>().ToList();
-            // the dialog's clicks run in its own loop, so that the driver answers the message box they open
-            using (var driver = new ModalDriver(dialog => dialog.BeginInvoke(new Action(() =>
+            using (var driver = new ModalDriver(ModalDriver.Work<ToggleSheetVisibility>(dialog =>
             {
                 ModalDriver.Control<ListBox>(dialog, "InvisibleSheets").SetSelected(0, true);
                 ModalDriver.Control<Button>(dialog, "ShowSheets").PerformClick();
                 var shown = ModalDriver.Control<ListBox>(dialog, "VisibleSheets");
                 for (int i = 0; i < shown.Items.Count; i++) shown.SetSelected(i, true);
                 ModalDriver.Control<Button>(dialog, "HideSheets").PerformClick();
-                dialog.Close();
-            })), ModalDriver.Press(DialogResult.OK)))
+            }), ModalDriver.Press(DialogResult.OK)))
             {
                 Click("SheetVisibility");
                 Assert.Equal("Das letzte aktive Blatt kann nicht ausgeblendet werden", driver.Messages.Single());
