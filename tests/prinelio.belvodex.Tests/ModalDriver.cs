@@ -46,9 +46,9 @@ namespace prinelio.belvodex.Tests
                     form.DialogResult = DialogResult.Cancel;
                     continue;
                 }
-                // after this tick: Mono fires no timer tick while one runs, so a window that the step opens gets answered
+                // the step runs in the window's own loop, so that the windows it opens are answered too
                 var step = steps.Dequeue();
-                form.BeginInvoke((Action)(() => step(form)));
+                form.BeginInvoke(new Action(() => step(form)));
             }
         }
 
