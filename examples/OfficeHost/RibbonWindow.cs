@@ -17,36 +17,35 @@ namespace OfficeHost
     public class RibbonWindow : Form
     {
         private readonly object ribbon;
-        private readonly Action<ListView> showDocument;
-        private readonly ListView document = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, GridLines = true };
+        private readonly Action showDocument;
         private readonly Dictionary<string, Action> refreshers = new Dictionary<string, Action>();
         private string imageCallback;
 
-        public RibbonWindow(IRibbonExtensibility ribbon, string ribbonId, string title, Action<ListView> showDocument)
+        public RibbonWindow(IRibbonExtensibility ribbon, string ribbonId, string title, Control document, Action showDocument)
         {
             this.ribbon = ribbon;
             this.showDocument = showDocument;
             Text = title;
-            Size = new Size(1200, 800);
+            Size = new Size(1400, 980);
 
             var customUI = XElement.Parse(ribbon.GetCustomUI(ribbonId));
             imageCallback = (string)customUI.Attribute("loadImage");
-            var tabs = new TabControl { Dock = DockStyle.Top, Height = 330 };
+            var tabs = new TabControl { Dock = DockStyle.Top, Height = 470 };
             foreach (var tab in customUI.Descendants().Where(e => e.Name.LocalName == "tab"))
             {
                 var page = new TabPage((string)tab.Attribute("label"));
                 var groups = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
                 foreach (var group in tab.Elements().Where(e => e.Name.LocalName == "group"))
                 {
-                    var box = new GroupBox { Text = (string)group.Attribute("label"), AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
-                    var panel = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Dock = DockStyle.Fill, MaximumSize = new Size(0, 280), WrapContents = true };
+                    var panel = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, MaximumSize = new Size(0, 210), BorderStyle = BorderStyle.FixedSingle };
+                    panel.Controls.Add(new Label { Text = (string)group.Attribute("label"), AutoSize = true, Font = new Font(Font, FontStyle.Bold) });
                     AddControls(group, panel);
-                    box.Controls.Add(panel);
-                    groups.Controls.Add(box);
+                    groups.Controls.Add(panel);
                 }
                 page.Controls.Add(groups);
                 tabs.TabPages.Add(page);
             }
+            document.Dock = DockStyle.Fill;
             Controls.Add(document);
             Controls.Add(tabs);
 
@@ -115,7 +114,8 @@ namespace OfficeHost
         private Image Image(XElement element)
         {
             var name = (string)element.Attribute("image");
-            return name == null || imageCallback == null ? null : Call(imageCallback, name) as Image;
+            var image = name == null || imageCallback == null ? null : Call(imageCallback, name) as Image;
+            return image == null ? null : new Bitmap(image, 16, 16);
         }
 
         private T Ask<T>(XElement element, string callback, T otherwise, params object[] args)
@@ -129,7 +129,7 @@ namespace OfficeHost
             var name = (string)element.Attribute(callback);
             if (name == null) return;
             Call(name, args);
-            showDocument(document);
+            showDocument();
         }
 
         private object Call(string name, params object[] args)
@@ -150,7 +150,7 @@ namespace OfficeHost
         {
             foreach (var refresher in refreshers.Where(r => id == null || r.Key == id))
                 refresher.Value();
-            showDocument(document);
+            showDocument();
         }
     }
 }

@@ -194,17 +194,26 @@ namespace Microsoft.Office.Interop.Word
         public Dialog this[WdWordDialog Index] => dialogs.TryGetValue(Index, out var d) ? d : dialogs[Index] = new Dialog();
     }
 
-    /// <summary>A built-in dialog: Display() returns Result (-1 OK, 0 cancelled), which a test sets with the dialog's
-    /// values (e.g. CharNum of the symbol dialog) before the add-in shows it.</summary>
+    /// <summary>A built-in dialog; the symbol dialog asks for one character: Display() returns -1 (OK) with its code
+    /// in CharNum (signed 16 bit, as Word gives it), or 0 when cancelled.</summary>
     public class Dialog
     {
-        public int Result { get; set; }
-
-        public dynamic CharNum { get; set; }
+        public dynamic CharNum { get; private set; }
 
         public int Display()
         {
-            return Result;
+            using (var form = new System.Windows.Forms.Form { Text = "Symbol", Width = 260, Height = 120 })
+            {
+                var symbol = new System.Windows.Forms.TextBox { Name = "Symbol", Left = 10, Top = 10, Width = 60, MaxLength = 1 };
+                var ok = new System.Windows.Forms.Button { Text = "OK", Left = 80, Top = 10, DialogResult = System.Windows.Forms.DialogResult.OK };
+                var cancel = new System.Windows.Forms.Button { Text = "Abbrechen", Left = 160, Top = 10, DialogResult = System.Windows.Forms.DialogResult.Cancel };
+                form.Controls.AddRange(new System.Windows.Forms.Control[] { symbol, ok, cancel });
+                form.AcceptButton = ok;
+                form.CancelButton = cancel;
+                if (form.ShowDialog() != System.Windows.Forms.DialogResult.OK || symbol.Text.Length == 0) return 0;
+                CharNum = (short)symbol.Text[0];
+                return -1;
+            }
         }
     }
 }
