@@ -135,12 +135,12 @@ namespace prinelio.belvodex.Word.Classes
 
             foreach (InlineShape item in thisDocument.InlineShapes)
             {
-                if (item.Type == WdInlineShapeType.wdInlineShapeChart)
+                if (item.Type == WdInlineShapeType.wdInlineShapeChart && item.LinkFormat != null)
                     count = count + 1;
             }
             foreach (Microsoft.Office.Interop.Word.Shape item in thisDocument.Shapes)
             {
-                if (item.Type == Microsoft.Office.Core.MsoShapeType.msoChart)
+                if (item.Type == Microsoft.Office.Core.MsoShapeType.msoChart && item.LinkFormat != null)
                     count = count + 1;
             }
 
@@ -183,12 +183,12 @@ namespace prinelio.belvodex.Word.Classes
         {
             foreach (InlineShape item in thisDocument.InlineShapes)
             {
-                if (item.Type == WdInlineShapeType.wdInlineShapeChart)
+                if (item.Type == WdInlineShapeType.wdInlineShapeChart && item.LinkFormat != null)
                     item.LinkFormat.BreakLink();
             }
             foreach (Microsoft.Office.Interop.Word.Shape item in thisDocument.Shapes)
             {
-                if (item.Type == Microsoft.Office.Core.MsoShapeType.msoChart)
+                if (item.Type == Microsoft.Office.Core.MsoShapeType.msoChart && item.LinkFormat != null)
                     item.LinkFormat.BreakLink();
             }
         }
