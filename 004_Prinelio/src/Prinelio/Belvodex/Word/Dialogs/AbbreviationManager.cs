@@ -225,7 +225,7 @@ namespace prinelio.belvodex.Word.Dialogs
                 {
                     this.ActiveMaster.Text = SFD.FileName;
                     StreamWriter NewFile = new StreamWriter(SFD.FileName);
-                    NewFile.WriteLine("<? xml version = \"1.0\" encoding = \"utf-16\" ?>");
+                    NewFile.WriteLine("<?xml version=\"1.0\" encoding=\"utf-16\"?><ArrayOfAbbreviation />");
                     NewFile.Close();
                     this.AbbreviationsInMaster.RemoveAllItems();
                     RefreshView();

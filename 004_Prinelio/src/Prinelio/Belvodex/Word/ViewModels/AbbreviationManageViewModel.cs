@@ -155,7 +155,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
                     this.MasterFile = saveFileDialog.FileName;
 
                     var sw = new StreamWriter(this.MasterFile);
-                    sw.WriteLine(@"<? xml version = ""1.0"" encoding = ""utf-16"" ?>");
+                    sw.WriteLine(@"<?xml version=""1.0"" encoding=""utf-16""?><ArrayOfAbbreviation />");
                     sw.Close();
 
                     this.MasterAbbreviations.Clear();
