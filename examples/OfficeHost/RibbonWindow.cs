@@ -80,8 +80,10 @@ namespace OfficeHost
                     case "editBox":
                         var text = new TextBox { Width = 60, Name = id };
                         text.KeyDown += (sender, e) => { if (e.KeyCode == Keys.Enter) Act(element, "onChange", control, text.Text); };
-                        panel.Controls.Add(new Label { Text = label, AutoSize = true, Image = Image(element), ImageAlign = ContentAlignment.MiddleLeft, Padding = new Padding(18, 0, 0, 0) });
-                        panel.Controls.Add(text);
+                        var line = new FlowLayoutPanel { AutoSize = true, Margin = Padding.Empty };
+                        line.Controls.Add(new Label { Text = label, AutoSize = true, Image = Image(element), ImageAlign = ContentAlignment.MiddleLeft, Padding = new Padding(18, 4, 0, 0) });
+                        line.Controls.Add(text);
+                        panel.Controls.Add(line);
                         refreshers[id] = () => text.Text = Ask(element, "getText", "", control);
                         break;
                     case "dropDown":
