@@ -51,6 +51,7 @@ namespace Microsoft.Office.Interop.Word
             if (chars.Count == 0 || chars[chars.Count - 1].C == '\f') chars.Add(new Ch { C = '\r', ParaStyle = "Standard" });
             doc.Main.Replace(0, doc.Main.Chars.Count, chars);
             doc.Main.Chars.RemoveAt(doc.Main.Chars.Count - 1);
+            doc.Window.Selection.Span.S = doc.Window.Selection.Span.E = 0; // an opened document's cursor is at its start
         }
 
         private static bool DocumentItem(DocumentClass doc, string kind, string arg)
