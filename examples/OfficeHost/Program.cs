@@ -47,7 +47,11 @@ namespace OfficeHost
             addIn.Start();
             app.Documents.Open(file);
 
-            var paragraphs = new ListView { View = View.Details, FullRowSelect = true, GridLines = true };
+            var paragraphs = new ListView { View = View.Details, FullRowSelect = true, GridLines = true, MultiSelect = false };
+            paragraphs.SelectedIndexChanged += (sender, e) => // a clicked row selects its paragraph in the document
+            {
+                if (paragraphs.SelectedIndices.Count == 1) app.ActiveDocument.Paragraphs[paragraphs.SelectedIndices[0] + 1].Range.Select();
+            };
             paragraphs.Columns.Add("Abschnitt", 80);
             paragraphs.Columns.Add("Formatvorlage", 160);
             paragraphs.Columns.Add("Text", 560);

@@ -129,13 +129,10 @@ namespace prinelio.belvodex.Tests.Word
             doc.Paragraphs[1].Range.Select();
             WordHost.Call("SetShapeSize");
             var form = System.Windows.Forms.Application.OpenForms.OfType<PictureSize>().Single();
-            try
+            using (new ModalDriver())
             {
                 Control<TextBox>(form, "Percent").Text = "50";
                 Control<Button>(form, "ScalePictures").PerformClick();
-            }
-            finally
-            {
                 form.Close();
             }
             Assert.Equal(new[] { 50f, 50f, 50f, 50f, 100f, 100f },
