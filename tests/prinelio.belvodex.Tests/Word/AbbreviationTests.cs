@@ -280,7 +280,7 @@ namespace prinelio.belvodex.Tests.Word
             Assert.Equal(text, table.Range.Text);
             Assert.All(table.Range.Paragraphs.Cast<Paragraph>(), p => Assert.Equal(style, p.Range.Style.NameLocal));
             Assert.Equal("Ende\r", doc.Paragraphs[doc.Paragraphs.Count].Range.Text);
-            Assert.Equal(unused, Styles(table).Contains("_"));
+            Assert.Equal(unused, Styles(table).Contains("_")); // formatted as the abbreviations: H#2O's 2 lowered
         }
 
         [Theory]
