@@ -48,14 +48,25 @@ namespace prinelio.belvodex.Tests
                 }
                 // the step runs in the window's own loop, so that the windows it opens are answered too
                 var step = steps.Dequeue();
-                form.BeginInvoke(new Action(() => step(form)));
+                form.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        step(form);
+                    }
+                    catch (Exception e)
+                    {
+                        Unexpected.Add(e.ToString());
+                        form.Close();
+                    }
+                }));
             }
         }
 
         public void Dispose()
         {
             timer.Dispose();
-            if (Unexpected.Any()) throw new InvalidOperationException("Unerwartete Fenster: " + string.Join(" | ", Unexpected));
+            if (Unexpected.Any()) throw new InvalidOperationException("Unerwartete Fenster oder Fehler: " + string.Join(" | ", Unexpected));
         }
 
         /// <summary>The text of a message box, null for any other window.</summary>
