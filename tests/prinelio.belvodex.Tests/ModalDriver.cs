@@ -87,8 +87,27 @@ namespace prinelio.belvodex.Tests
             return form =>
             {
                 var dialog = Owner(form);
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
+                var name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog);
+                var button = (Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog);
+                // Mono's file dialog may miss a click while it still reads its folder: click again until it closes
+                var retry = new Timer { Interval = 200 };
+                int tries = 0;
+                retry.Tick += (sender, e) =>
+                {
+                    if (form.DialogResult != DialogResult.None || ++tries > 25)
+                    {
+                        retry.Dispose();
+                        if (form.DialogResult == DialogResult.None) form.DialogResult = DialogResult.Cancel;
+                    }
+                    else if (Application.OpenForms.Cast<Form>().Last() == form)
+                    {
+                        name.Text = path;
+                        button.PerformClick();
+                    }
+                };
+                name.Text = path;
+                button.PerformClick();
+                retry.Start();
             };
         }
 

@@ -42,6 +42,9 @@ namespace prinelio.belvodex.Tests.Word
             Directory.CreateDirectory(Folder);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Folder, "data"));
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Folder, "config"));
+            // the user's desktop, where the file dialogs start (a machine without a desktop has none)
+            Directory.CreateDirectory(Path.Combine(Folder, "config"));
+            File.WriteAllText(Path.Combine(Folder, "config", "user-dirs.dirs"), "XDG_DESKTOP_DIR=\"" + Directory.CreateDirectory(Path.Combine(Folder, "Desktop")).FullName + "\"\n");
             File.WriteAllText(AutoLoadMasterList, "<Sources/>");
             using (var stream = File.Create(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\imaginado\BibliothekManager.xml"))
                 new XmlSerializer(typeof(List<BibMasterItem>)).Serialize(stream, new List<BibMasterItem> { new BibMasterItem(AutoLoadMasterList, true) });
