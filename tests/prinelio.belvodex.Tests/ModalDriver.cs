@@ -89,7 +89,7 @@ namespace prinelio.belvodex.Tests
                 var dialog = Owner(form);
                 var name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog);
                 var button = (Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog);
-                // Mono's file dialog may miss a click while it still reads its folder: click again until it closes
+                // a click that the dialog refuses (it answers with a message) is repeated, then the dialog is cancelled: the test fails instead of waiting
                 var retry = new Timer { Interval = 200 };
                 int tries = 0;
                 retry.Tick += (sender, e) =>
