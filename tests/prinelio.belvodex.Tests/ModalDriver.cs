@@ -89,25 +89,17 @@ namespace prinelio.belvodex.Tests
                 var dialog = Owner(form);
                 var name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog);
                 var button = (Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog);
-                // a click that the dialog refuses (it answers with a message) is repeated, then the dialog is cancelled: the test fails instead of waiting
-                var retry = new Timer { Interval = 200 };
-                int tries = 0;
-                retry.Tick += (sender, e) =>
-                {
-                    if (form.DialogResult != DialogResult.None || ++tries > 25)
-                    {
-                        retry.Dispose();
-                        if (form.DialogResult == DialogResult.None) form.DialogResult = DialogResult.Cancel;
-                    }
-                    else if (Application.OpenForms.Cast<Form>().Last() == form)
-                    {
-                        name.Text = path;
-                        button.PerformClick();
-                    }
-                };
                 name.Text = path;
                 button.PerformClick();
-                retry.Start();
+                // a choice that the dialog refuses (it answers with a message) cancels it: the test fails instead of waiting
+                var check = new Timer { Interval = 200 };
+                check.Tick += (sender, e) =>
+                {
+                    if (form.DialogResult == DialogResult.None && Application.OpenForms.Cast<Form>().Last() != form) return;
+                    check.Dispose();
+                    if (form.DialogResult == DialogResult.None) form.DialogResult = DialogResult.Cancel;
+                };
+                check.Start();
             };
         }
 
@@ -129,6 +121,12 @@ namespace prinelio.belvodex.Tests
                 work((TForm)form);
                 if (form.Visible) form.Close();
             };
+        }
+
+        /// <summary>Clicks a button of a form by its designer name.</summary>
+        public static void Click(Form form, string button)
+        {
+            Control<Button>(form, button).PerformClick();
         }
 
         /// <summary>A control of a form by its designer name.</summary>

@@ -62,11 +62,6 @@ namespace prinelio.belvodex.Tests.Word
             Control<ListView>(form, view).Items[index].Selected = true;
         }
 
-        private static void Click(Form form, string button)
-        {
-            Control<Button>(form, button).PerformClick();
-        }
-
         private static void Enter(Form form, string shortName, string longName)
         {
             Control<RichTextBox>(form, "ShortNameEntry").Text = shortName;

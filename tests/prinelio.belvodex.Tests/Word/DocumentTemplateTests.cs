@@ -321,10 +321,5 @@ namespace prinelio.belvodex.Tests.Word
 
             Assert.Equal(new[] { "a.xml|✓b.xml|c.xml", "a.xml|b.xml|c.xml" }, rows);
         }
-
-        private static void Click(Form form, string button)
-        {
-            Control<Button>(form, button).PerformClick();
-        }
     }
 }
