@@ -13,6 +13,10 @@ namespace Microsoft.Office.Interop.Excel
     {
         int Count { get; }
 
+        int Row { get; }
+
+        int Column { get; }
+
         Range Rows { get; }
 
         Range Columns { get; }
@@ -70,6 +74,10 @@ namespace Microsoft.Office.Interop.Excel
             .OrderBy(c => c.Key.Row).ThenBy(c => c.Key.Column);
 
         public int Count => kind == Kind.Rows ? r2 - r1 + 1 : kind == Kind.Columns ? c2 - c1 + 1 : found?.Count ?? (r2 - r1 + 1) * (c2 - c1 + 1);
+
+        public int Row => r1;
+
+        public int Column => c1;
 
         public Range Rows => new RangeClass(sheet, r1, c1, r2, c2, Kind.Rows);
 

@@ -43,8 +43,8 @@ namespace prinelio.belvodex.Tests.Excel
         }
 
         [Theory]
-        [InlineData("WorksheetRemoveEmptyRows", "\n\na\tb\n\n\n\tc\n\nd", "a\tb\n\tc\nd")]
-        [InlineData("WorksheetRemoveEmptyColumns", "\t\ta\t\t\tb\t\tc\n\t\t\t\t\t\t\td", "a\tb\tc\n\t\td")]
+        [InlineData("WorksheetRemoveEmptyRows", "\n\n\n\n\n\n\n\na\n\n\n\tc", "a\n\tc")]
+        [InlineData("WorksheetRemoveEmptyColumns", "\t\t\t\t\t\t\t\ta\t\t\tb\n\t\t\t\t\t\t\t\t\t\tc", "a\t\tb\n\tc")]
         public void EmptyRowsAndColumnsAreRemovedFromTheEnd(string id, string text, string expected)
         {
             var sheet = Open(text);

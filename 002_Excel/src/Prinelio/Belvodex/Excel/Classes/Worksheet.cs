@@ -32,7 +32,7 @@ namespace prinelio.belvodex.Excel.Classes
 
         public void RemoveEmptyRows()
         {
-            for (long i = _worksheet.UsedRange.Rows.Count; i > 0; i--)
+            for (long i = _worksheet.UsedRange.Row + _worksheet.UsedRange.Rows.Count - 1; i > 0; i--)
             {
                 if (Globals.ThisAddIn.Application.WorksheetFunction.CountA(_worksheet.Rows[i]) == 0)
                 {
@@ -51,7 +51,7 @@ namespace prinelio.belvodex.Excel.Classes
 
         public void RemoveEmptyColumns()
         {
-            for (long i = _worksheet.UsedRange.Columns.Count; i > 0; i--)
+            for (long i = _worksheet.UsedRange.Column + _worksheet.UsedRange.Columns.Count - 1; i > 0; i--)
             {
                 if (Globals.ThisAddIn.Application.WorksheetFunction.CountA(_worksheet.Columns[i]) == 0)
                 {
