@@ -245,7 +245,7 @@ namespace prinelio.belvodex.Tests.Word
                 WordHost.Call("ViewZoomPercentage", "onChange", "250");
                 WordHost.Call("ViewZoomPercentageDown");
                 Assert.Equal("249", WordHost.Call("ViewZoomPercentage", "getText"));
-                Assert.Equal(new[] { "*", "*", "*", "*", "*", "ViewZoomPercentage", "*" }, invalidated);
+                Assert.Equal(new[] { "*", "*", "*", "*", "*", "ViewZoomPercentage", "*", "*" }, invalidated);
             }
             finally
             {

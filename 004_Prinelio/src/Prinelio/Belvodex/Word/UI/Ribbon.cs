@@ -221,6 +221,7 @@ namespace prinelio.belvodex.Word.UI
                     break;
                     #endregion
             }
+            Invalidate(); // die Schaltflächen mehr/weniger prüfen ihre Grenzen neu
         }
 
         /// <summary>
