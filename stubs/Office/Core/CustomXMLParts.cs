@@ -18,6 +18,12 @@ namespace Microsoft.Office.Core
             return part;
         }
 
+        /// <summary>A part read back from a document file, under its stored Id.</summary>
+        internal void Add(string Id, string XML)
+        {
+            Add(XML).Id = Id;
+        }
+
         public CustomXMLPart SelectByID(string Id)
         {
             return parts.FirstOrDefault(p => p.Id == Id);
@@ -40,7 +46,9 @@ namespace Microsoft.Office.Core
             if (text != "") xml.LoadXml(text);
         }
 
-        public string Id { get; } = "{" + Guid.NewGuid().ToString().ToUpperInvariant() + "}";
+        public string Id { get; internal set; } = "{" + Guid.NewGuid().ToString().ToUpperInvariant() + "}";
+
+        public string XML => xml.OuterXml;
 
         public CustomXMLNode DocumentElement => CustomXMLNodeClass.Wrap(xml.DocumentElement);
 

@@ -11,11 +11,12 @@ namespace Microsoft.Office.Interop.Word
 {
     internal static class TextFile
     {
-        private static readonly Regex Token = new Regex(@"\{\{(\w+)(?: ([^}]*))?\}\}");
+        private static readonly Regex Token = new Regex(@"\{\{(\w+)(?: (.*?))?\}\}(?!\})");
 
         /// <summary>Reads a file: a line holding only a form feed starts a section; paragraphs with {{Style name}}, {{List number}} and inline shapes ({{Picture}},
         /// {{LinkedPicture file}}, {{Chart}}, {{Chart file}}, {{LinkedOLEObject file}}, ...); and lines for the
-        /// document: {{Property name=value}}, {{Table style}}, {{Shape LinkedPicture file}}, {{BuildingBlock type=name}}.</summary>
+        /// document: {{Property name=value}}, {{Table style}}, {{Shape LinkedPicture file}}, {{BuildingBlock type=name}},
+        /// {{CustomXMLPart id xml}}, {{EmbedTrueTypeFonts}}.</summary>
         internal static void Load(DocumentClass doc, string path)
         {
             var chars = new List<Ch>();
@@ -72,6 +73,12 @@ namespace Microsoft.Office.Interop.Word
                 case "BuildingBlock":
                     doc.Blocks.Add(new BuildingBlock(pair[0], pair[1]));
                     return true;
+                case "CustomXMLPart":
+                    doc.CustomXMLParts.Add(words[0], words[1]);
+                    return true;
+                case "EmbedTrueTypeFonts":
+                    doc.EmbedTrueTypeFonts = true;
+                    return true;
             }
             return false;
         }
@@ -85,6 +92,8 @@ namespace Microsoft.Office.Interop.Word
                 lines.AddRange(doc.Properties.Items.Select(p => $"{{{{Property {p.Name}={p.Value}}}}}"));
                 lines.AddRange(doc.TableList.Select(t => $"{{{{Table {t.StyleName}}}}}"));
                 lines.AddRange(doc.ShapeList.Select(s => $"{{{{Shape {s.Type.ToString().Substring(3)} {s.LinkFormat?.SourceFullName}}}}}".Replace(" }}", "}}")));
+                lines.AddRange(doc.CustomXMLParts.Cast<CustomXMLPart>().Select(p => $"{{{{CustomXMLPart {p.Id} {p.XML}}}}}"));
+                if (doc.EmbedTrueTypeFonts) lines.Add("{{EmbedTrueTypeFonts}}");
             }
             var line = new StringBuilder();
             foreach (Ch c in doc.Main.Chars)
