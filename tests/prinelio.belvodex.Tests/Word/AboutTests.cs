@@ -19,6 +19,7 @@ namespace prinelio.belvodex.Tests.Word
             {
                 seen.Add(Control<Label>(about, "AuthorValue").Text);
                 seen.Add(Control<Label>(about, "VersionValue").Text);
+                seen.Add(Control<TextBox>(about, "License").Text);
                 foreach (ListViewItem item in Control<ListView>(about, "UsedAssemblies").Items) seen.Add(item.Text);
                 Control<Button>(about, "CloseDialog").PerformClick();
                 closed = !about.Visible;
@@ -27,6 +28,7 @@ namespace prinelio.belvodex.Tests.Word
                 WordHost.Call("AboutButton");
             }
             Assert.Equal(new[] { "Jordan Sample", Installer.Version }, seen.GetRange(0, 2));
+            Assert.Contains("Jordan Sample", seen[2]);
             Assert.Contains("prinelio.belvodex.Word.dll", seen);
             Assert.True(closed);
         }
