@@ -74,7 +74,8 @@ namespace OfficeHost
                     if (text.EndsWith("\f")) section++;
                 }
                 var zoom = app.ActiveWindow.View.Zoom;
-                status.Text = $"{document.Name} · Zoom {zoom.Percentage} % · Seitenzeilen {zoom.PageRows} · Seitenspalten {zoom.PageColumns} · Fenster {app.Width}×{app.Height} ({app.WindowState})";
+                status.Text = $"{document.Name} · Zoom {zoom.Percentage} % · Seitenzeilen {zoom.PageRows} · Seitenspalten {zoom.PageColumns} · Fenster {app.Width}×{app.Height} ({app.WindowState})"
+                    + (app.ActiveMasterList == null ? "" : " · Literatur-Masterliste " + app.ActiveMasterList);
             });
             window.Controls.Add(status);
             return window;
@@ -89,6 +90,16 @@ namespace OfficeHost
 
             var cells = new DataGridView { ReadOnly = true, AllowUserToAddRows = false, RowHeadersWidth = 50 };
             var status = new StatusBar();
+            string sheets = "";
+            Action showSelection = () => status.Text = sheets + " · Auswahl " + ((Excel.Range)app.Selection).get_Address(false, false, Excel.XlReferenceStyle.xlA1, null, null);
+            cells.MouseUp += (sender, e) => // the marked cells become the sheet's selection
+            {
+                var marked = cells.SelectedCells.Cast<DataGridViewCell>().ToList();
+                if (marked.Count == 0) return;
+                Func<int, int, string> cell = (row, column) => cells.Columns[column].HeaderText + (row + 1);
+                ((Excel.WorksheetClass)app.ActiveSheet).Range(cell(marked.Min(c => c.RowIndex), marked.Min(c => c.ColumnIndex)) + ":" + cell(marked.Max(c => c.RowIndex), marked.Max(c => c.ColumnIndex))).Select();
+                showSelection();
+            };
             var window = new RibbonWindow(addIn.RibbonExtensibility, "Microsoft.Excel.Workbook", "Excel – " + Path.GetFileName(file), cells, () =>
             {
                 var sheet = (Excel.WorksheetClass)app.ActiveSheet;
@@ -109,9 +120,10 @@ namespace OfficeHost
                     for (int c = 1; c <= columns; c++)
                         if (sheet.Cell(r, c).FormatConditions.Count > 0) row.Cells[c - 1].Style.BackColor = Color.LightBlue;
                 }
-                status.Text = "Blätter: " + string.Join(", ", app.Sheets.Cast<Excel.Worksheet>().Select(s =>
+                sheets = "Blätter: " + string.Join(", ", app.Sheets.Cast<Excel.Worksheet>().Select(s =>
                     s.Name + (s.Visible == Excel.XlSheetVisibility.xlSheetVisible ? "" : " (ausgeblendet)") + (s.Name == sheet.Name ? " [aktiv]" : "")))
                     + $" · Fenster {app.Width}×{app.Height} ({app.WindowState})";
+                showSelection();
             });
             window.Controls.Add(status);
             return window;
