@@ -25,7 +25,7 @@ namespace prinelio.belvodex.Tests.Word
         [Fact]
         public void SaveDocumentVersionSavesOriginalAndCopyWithEmbeddedLinksAndPdf()
         {
-            var doc = WordHost.Open(@"Bild {{LinkedPicture C:\Bilder\a.jpg}}{{Chart}}" + "\n" + @"Umsatz {{Chart C:\Daten\a.xlsx}}");
+            var doc = WordHost.Open(@"Bild {{LinkedPicture C:\Bilder\a.jpg}}{{Chart}}{{LinkedOLEObject C:\Daten\tab.xlsx}}" + "\n" + @"Umsatz {{Chart C:\Daten\a.xlsx}}");
             WordHost.Call("ViewZoomAutoStoreInDocument", "onAction", false);
             doc.Content.InsertAfter(" neu");
             string original = doc.FullName, folder = Path.Combine(WordHost.Folder, "Sicherung"), copy = folder + @"\Bericht.docx";
@@ -36,15 +36,15 @@ namespace prinelio.belvodex.Tests.Word
                     string cancelled = Control<TextBox>(f, "NewFileFolder").Text;
                     Click(f, "GetFolder");
                     Control<TextBox>(f, "NewFileName").Text = "Bericht.docx";
-                    foreach (string box in new[] { "EmbedPictures", "EmbedCharts", "CreatePDF" }) Control<CheckBox>(f, box).Checked = true;
+                    foreach (string box in new[] { "EmbedPictures", "EmbedCharts", "EmbedOle", "CreatePDF" }) Control<CheckBox>(f, box).Checked = true;
                     seen = new[] { cancelled, Control<TextBox>(f, "NewFileFolder").Text, Control<CheckBox>(f, "EmbedPictures").Text, Control<CheckBox>(f, "EmbedCharts").Text };
                     Click(f, "OK");
                 }), Press(DialogResult.Cancel), ChooseFolder(folder)))
                 WordHost.Call("SaveDocumentVersion");
 
             Assert.Equal(new[] { WordHost.Folder, folder, "Bilder einbetten (1)", "Diagramme einbetten (1)" }, seen);
-            Assert.Equal(new[] { @"Bild {{LinkedPicture C:\Bilder\a.jpg}}{{Chart}}", @"Umsatz {{Chart C:\Daten\a.xlsx}} neu" }, File.ReadAllLines(original));
-            Assert.Equal(new[] { "Bild {{Picture}}{{Chart}}", "Umsatz {{Chart}} neu" }, File.ReadAllLines(copy));
+            Assert.Equal(new[] { @"Bild {{LinkedPicture C:\Bilder\a.jpg}}{{Chart}}{{LinkedOLEObject C:\Daten\tab.xlsx}}", @"Umsatz {{Chart C:\Daten\a.xlsx}} neu" }, File.ReadAllLines(original));
+            Assert.Equal(new[] { "Bild {{Picture}}{{Chart}}{{EmbeddedOLEObject}}", "Umsatz {{Chart}} neu" }, File.ReadAllLines(copy));
             Assert.Equal(new[] { "Bild ", "Umsatz  neu" }, File.ReadAllLines(folder + @"\Bericht.pdf"));
             Assert.Same(doc, WordHost.App.ActiveDocument);
         }

@@ -62,6 +62,12 @@ namespace prinelio.belvodex.Word.Dialogs
                 newDocument.EmbedLinkedCharts();
             }
 
+            // OLE-Objekte einbetten (nur in der Kopie)
+            if (EmbedOle.Checked)
+            {
+                newDocument.EmbedLinkedOle();
+            }
+
             // PDF erzeugen (nur aus der Kopie)
             if (CreatePDF.Checked)
             {
