@@ -20,8 +20,6 @@ namespace prinelio.belvodex.Tests.Word
         private const string Headings = "{{Style Überschrift 1}}{{List 1}}Einleitung\n{{Style Überschrift 2}}{{List 1.1}}Teil\n"
             + "{{Style Überschrift 3}}{{List 1.1.1}}Detail\n{{List a)}}Punkt";
 
-        private static string ManagerFile => Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\imaginado\BibliothekManager.xml";
-
         [Fact]
         public void SaveDocumentVersionSavesOriginalAndCopyWithEmbeddedLinksAndPdf()
         {
@@ -296,8 +294,8 @@ namespace prinelio.belvodex.Tests.Word
             Assert.Equal(new[] { $"{q}|✓{neu}|{alt}", neu, neu, $"{q}|✓{neu}" }, seen);
             Assert.Equal(new[] { "Die Datei konnte nicht geladen werden." }, messages);
             Assert.Equal("Sources", System.Xml.Linq.XElement.Load(neu).Name.LocalName);
-            Assert.Equal(new[] { q, neu }, BibliographyMasterProcessor.LoadMasterManagerFile(ManagerFile).Select(m => m.FileName));
-            Assert.Equal(neu, BibliographyMasterProcessor.LoadMasterManagerFile(ManagerFile).Single(m => m.AutoLoad).FileName);
+            Assert.Equal(new[] { q, neu }, BibliographyMasterProcessor.LoadMasterManagerFile(WordHost.ManagerFile).Select(m => m.FileName));
+            Assert.Equal(neu, BibliographyMasterProcessor.LoadMasterManagerFile(WordHost.ManagerFile).Single(m => m.AutoLoad).FileName);
         }
 
         [Fact]
@@ -305,7 +303,7 @@ namespace prinelio.belvodex.Tests.Word
         {
             WordHost.Open("Text");
             var lists = new List<BibMasterItem> { new BibMasterItem("a.xml", true), new BibMasterItem("b.xml", false), new BibMasterItem("c.xml", true) };
-            using (var stream = File.Create(ManagerFile))
+            using (var stream = File.Create(WordHost.ManagerFile))
                 new System.Xml.Serialization.XmlSerializer(typeof(List<BibMasterItem>)).Serialize(stream, lists);
             var rows = new List<string>();
             using (new ModalDriver(Work<BibliographyMasterManager>(f =>

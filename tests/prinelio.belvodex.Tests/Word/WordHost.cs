@@ -36,6 +36,9 @@ namespace prinelio.belvodex.Tests.Word
 
         public static string AutoLoadMasterList { get; } = Path.Combine(Folder, "Quellen.xml");
 
+        /// <summary>The bibliography manager's file (read on use: Start sets the data folder).</summary>
+        public static string ManagerFile => Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\imaginado\BibliothekManager.xml";
+
         private static Application Start()
         {
             if (Directory.Exists(Folder)) Directory.Delete(Folder, true);
@@ -46,7 +49,7 @@ namespace prinelio.belvodex.Tests.Word
             Directory.CreateDirectory(Path.Combine(Folder, "config"));
             File.WriteAllText(Path.Combine(Folder, "config", "user-dirs.dirs"), "XDG_DESKTOP_DIR=\"" + Directory.CreateDirectory(Path.Combine(Folder, "Desktop")).FullName + "\"\n");
             File.WriteAllText(AutoLoadMasterList, "<Sources/>");
-            using (var stream = File.Create(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\imaginado\BibliothekManager.xml"))
+            using (var stream = File.Create(ManagerFile))
                 new XmlSerializer(typeof(List<BibMasterItem>)).Serialize(stream, new List<BibMasterItem> { new BibMasterItem(AutoLoadMasterList, true) });
 
             var app = new Application();
