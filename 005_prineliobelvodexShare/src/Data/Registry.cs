@@ -7,13 +7,16 @@ namespace prinelio.belvodex.Share.Data
     {
         public static bool RootKeyExists()
         {
-            if (Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\prinelio", false) != null)
+            using (var RootKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\prinelio", false))
             {
-                return true;
-            }
-            else
-            {
-                return false;
+                if (RootKey != null)
+                {
+                    return true;
+                }
+                else
+                {
+                    return false;
+                }
             }
         }
 
@@ -21,7 +24,10 @@ namespace prinelio.belvodex.Share.Data
         {
             if (RootKeyExists() == false)
             {
-                Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software", true).CreateSubKey(@"prinelio");
+                using (var SoftwareKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software", true))
+                {
+                    SoftwareKey.CreateSubKey(@"prinelio").Close();
+                }
             }
         }
 
@@ -31,7 +37,10 @@ namespace prinelio.belvodex.Share.Data
             {
                 SetRootKey();
             }
-            Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\prinelio", true).SetValue("ViewZoomAutoSave", ToggleState);
+            using (var RootKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\prinelio", true))
+            {
+                RootKey.SetValue("ViewZoomAutoSave", ToggleState);
+            }
         }
 
         public static bool GetViewZoomAutoSave()
@@ -39,7 +48,10 @@ namespace prinelio.belvodex.Share.Data
             bool AutoSave = false;
             if (RootKeyExists())
             {
-                AutoSave = Convert.ToBoolean(Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\prinelio", false).GetValue("ViewZoomAutoSave"));
+                using (var RootKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\prinelio", false))
+                {
+                    AutoSave = Convert.ToBoolean(RootKey.GetValue("ViewZoomAutoSave"));
+                }
             }
 
             return AutoSave;
@@ -51,7 +63,10 @@ namespace prinelio.belvodex.Share.Data
             {
                 SetRootKey();
             }
-            Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\prinelio", true).SetValue("AbbreviationMasterfile", Path);
+            using (var RootKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\prinelio", true))
+            {
+                RootKey.SetValue("AbbreviationMasterfile", Path);
+            }
         }
 
         public static string GetAbbreviationMasterfile()
@@ -59,7 +74,10 @@ namespace prinelio.belvodex.Share.Data
             string Path = "";
             if (RootKeyExists())
             {
-                Path = Convert.ToString(Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\prinelio", false).GetValue("AbbreviationMasterfile"));
+                using (var RootKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\prinelio", false))
+                {
+                    Path = Convert.ToString(RootKey.GetValue("AbbreviationMasterfile"));
+                }
             }
             if (Path == "")
             {
