@@ -1,6 +1,8 @@
+using System;
 using System.Drawing;
 using System.Reflection;
 using System.Resources;
+using System.Runtime.InteropServices;
 
 namespace Prinelio.Belvodex.Theme
 {
@@ -14,9 +16,18 @@ namespace Prinelio.Belvodex.Theme
         public static Icon GetIconByName(string name)
         {
             var resources = new ResourceManager("prinelio.belvodex.Share.Properties.Resources", Assembly.Load("prinelio.belvodex.Share"));
-            var bitmap = resources.GetObject(name) as Bitmap;
-            return bitmap == null ? null : Icon.FromHandle(bitmap.GetHicon());
+            using (var bitmap = resources.GetObject(name) as Bitmap)
+            {
+                if (bitmap == null) return null;
+                var handle = bitmap.GetHicon();
+                var icon = (Icon)Icon.FromHandle(handle).Clone(); // the clone owns its handle, the bitmap's is destroyed
+                DestroyIcon(handle);
+                return icon;
+            }
         }
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr handle);
 
         #endregion
     }
