@@ -33,10 +33,17 @@ namespace OfficeHost
         /// <summary>As the installer does: the About dialog reads the installed version under the uninstall key.</summary>
         private static void RegisterProduct()
         {
-            using (var key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\PrinelioBelvodex"))
+            try
             {
-                key.SetValue("DisplayName", "Prinelio Office eXtension");
-                key.SetValue("DisplayVersion", typeof(Program).Assembly.GetName().Version.ToString(3));
+                using (var key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\PrinelioBelvodex"))
+                {
+                    key.SetValue("DisplayName", "Prinelio Office eXtension");
+                    key.SetValue("DisplayVersion", typeof(Program).Assembly.GetName().Version.ToString(3));
+                }
+            }
+            catch (Exception e) when (e is UnauthorizedAccessException || e is System.Security.SecurityException) // LocalMachine is root's: the host opens all the same (README)
+            {
+                Console.Error.WriteLine("Produkt nicht registriert (als root starten oder MONO_REGISTRY_PATH setzen): " + e.Message);
             }
         }
 
@@ -109,7 +116,7 @@ namespace OfficeHost
                 cells.ColumnCount = columns;
                 for (int c = 1; c <= columns; c++)
                 {
-                    cells.Columns[c - 1].HeaderText = ((char)('A' + c - 1)).ToString();
+                    cells.Columns[c - 1].HeaderText = sheet.Cell(1, c).get_Address(false, false, Excel.XlReferenceStyle.xlA1, null, null).TrimEnd('1');
                     cells.Columns[c - 1].Width = (int)(sheet.Cell(1, c).ColumnWidth * 7 + 5);
                 }
                 for (int r = 1; r <= rows.Count; r++)

@@ -123,7 +123,7 @@ namespace OfficeHost
         private T Ask<T>(XElement element, string callback, T otherwise, params object[] args)
         {
             var name = (string)element.Attribute(callback);
-            return name == null ? otherwise : (T)Call(name, args);
+            return name == null ? otherwise : (T)(Call(name, args) ?? otherwise);
         }
 
         private void Act(XElement element, string callback, params object[] args)
