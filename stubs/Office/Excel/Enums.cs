@@ -35,7 +35,8 @@ namespace Microsoft.Office.Interop.Excel
 
     public enum XlFormatConditionType
     {
-        xlExpression = 2
+        xlExpression = 2,
+        xlDatabar = 4
     }
 
     public enum XlRgbColor

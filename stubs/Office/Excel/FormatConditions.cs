@@ -12,6 +12,8 @@ namespace Microsoft.Office.Interop.Excel
         dynamic this[object Index] { get; }
 
         dynamic Add(XlFormatConditionType Type, object Operator, object Formula1, object Formula2, object String, object TextOperator, object DateOperator, object ScopeType);
+
+        dynamic AddDatabar();
     }
 
     public interface FormatCondition
@@ -25,6 +27,11 @@ namespace Microsoft.Office.Interop.Excel
         Borders Borders { get; }
 
         void Delete();
+    }
+
+    public interface Databar
+    {
+        int Type { get; }
     }
 
     public interface Interior
@@ -53,7 +60,7 @@ namespace Microsoft.Office.Interop.Excel
             this.cells = cells.ToList();
         }
 
-        private List<FormatConditionClass> List => cells.SelectMany(c => sheet.Get(c.Row, c.Column)?.Conditions ?? Enumerable.Empty<FormatConditionClass>()).Distinct().ToList();
+        private List<object> List => cells.SelectMany(c => sheet.Get(c.Row, c.Column)?.Conditions ?? Enumerable.Empty<object>()).Distinct().ToList();
 
         public int Count => List.Count;
 
@@ -64,6 +71,13 @@ namespace Microsoft.Office.Interop.Excel
             var condition = new FormatConditionClass(sheet, Type, Formulas.Normalize((string)Formula1));
             foreach (var (row, column) in cells) sheet.At(row, column).Conditions.Add(condition);
             return condition;
+        }
+
+        public dynamic AddDatabar()
+        {
+            var databar = new DatabarClass();
+            foreach (var (row, column) in cells) sheet.At(row, column).Conditions.Add(databar);
+            return databar;
         }
 
         public IEnumerator GetEnumerator()
@@ -98,6 +112,14 @@ namespace Microsoft.Office.Interop.Excel
         {
             sheet.Remove(this);
         }
+    }
+
+    /// <summary>A data bar: a condition of its own kind, without a formula.</summary>
+    public class DatabarClass : Databar
+    {
+        public XlFormatConditionType Type => XlFormatConditionType.xlDatabar;
+
+        int Databar.Type => (int)Type;
     }
 
     public class ColorFormatClass : Interior, Borders

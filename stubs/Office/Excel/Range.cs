@@ -13,6 +13,8 @@ namespace Microsoft.Office.Interop.Excel
     {
         int Count { get; }
 
+        dynamic CountLarge { get; }
+
         int Row { get; }
 
         int Column { get; }
@@ -74,6 +76,8 @@ namespace Microsoft.Office.Interop.Excel
             .OrderBy(c => c.Key.Row).ThenBy(c => c.Key.Column);
 
         public int Count => kind == Kind.Rows ? r2 - r1 + 1 : kind == Kind.Columns ? c2 - c1 + 1 : found?.Count ?? (r2 - r1 + 1) * (c2 - c1 + 1);
+
+        public dynamic CountLarge => Count;
 
         public int Row => r1;
 

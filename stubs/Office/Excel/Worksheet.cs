@@ -180,7 +180,7 @@ namespace Microsoft.Office.Interop.Excel
                 {
                     if (cell.Formula != null) cell.Formula = Formulas.Shift(cell.Formula, shiftLeft, first, count);
                 }
-                foreach (var condition in Cells.Values.SelectMany(c => c.Conditions).Distinct())
+                foreach (var condition in Cells.Values.SelectMany(c => c.Conditions).OfType<FormatConditionClass>().Distinct())
                 {
                     condition.Formula1 = Formulas.Shift(condition.Formula1, shiftLeft, first, count);
                 }
@@ -204,7 +204,7 @@ namespace Microsoft.Office.Interop.Excel
         public object Value;
         public string Formula;
         public bool Locked = true;
-        public readonly List<FormatConditionClass> Conditions = new List<FormatConditionClass>();
+        public readonly List<object> Conditions = new List<object>();
 
         public bool IsBlank => Formula == null && (Value == null || "".Equals(Value));
 

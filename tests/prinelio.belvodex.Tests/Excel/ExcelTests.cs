@@ -91,6 +91,8 @@ namespace prinelio.belvodex.Tests.Excel
         [InlineData("ConvertFormulaToValue", null, "1\t2\n1")]
         [InlineData("ConvertFormulaToRelative", "B1:B2", "1\t=A1+A1*SUM(A1:B1)|2\n=$A$1|1")]
         [InlineData("ConvertFormulaToValue", "B1:B2", "1\t2\n=$A$1|1")]
+        [InlineData("ConvertFormulaToValue", "B1", "1\t2\n=$A$1|1")]
+        [InlineData("ConvertFormulaToRelative", "A1", "1\t=A1+$A$1*SUM(A$1:$B1)|2\n=$A$1|1")]
         public void FormulasAreConvertedInUsedRangeOrSelection(string id, string selection, string expected)
         {
             var sheet = Open("1\t=A1+$A$1*sum(A$1:$B1)|2\n=$A$1|1", selection);
@@ -169,6 +171,27 @@ namespace prinelio.belvodex.Tests.Excel
             Toggle("ToggleFormulaVisibility", true);
             Toggle("ToggleFormulaVisibility", false);
             Assert.Equal(new[] { "=ISTFORMEL($A$1)", "=B1>1" }, conditions.Cast<FormatCondition>().Select(c => c.Formula1));
+        }
+
+        [Theory]
+        [InlineData("ToggleFormulaVisibility")]
+        [InlineData("ToggleLockedCellVisibility")]
+        public void HighlightIsShownAsPressedBesideADataBar(string id)
+        {
+            Open("~\t=1|1").UsedRange.FormatConditions.AddDatabar();
+            Assert.False(Pressed(id));
+            Toggle(id, true);
+            Assert.True(Pressed(id));
+            Toggle(id, false);
+            Assert.False(Pressed(id));
+        }
+
+        [Fact]
+        public void ScreenUpdatingIsOnAgainWhenTheSheetHasNoFormulas()
+        {
+            Open("1\t2");
+            Assert.Throws<System.Runtime.InteropServices.COMException>(() => Toggle("ToggleFormulaVisibility", true));
+            Assert.True(App.ScreenUpdating);
         }
 
         [Theory]

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace prinelio.belvodex.Excel.Classes
@@ -116,9 +117,24 @@ namespace prinelio.belvodex.Excel.Classes
             {
                 Globals.ThisAddIn.Application.ScreenUpdating = false;
 
-                if (_worksheet.UsedRange.SpecialCells(Excel.XlCellType.xlCellTypeFormulas, Missing).Count > 500)
+                try
                 {
-                    if (MessageBox.Show((_worksheet.UsedRange.SpecialCells(Excel.XlCellType.xlCellTypeFormulas, Missing).Count).ToString() + " Zellen mit Formeln im benutzten Bereich. Wirklich alle markieren/demarkieren?", "Abfrage", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    if (_worksheet.UsedRange.SpecialCells(Excel.XlCellType.xlCellTypeFormulas, Missing).Count > 500)
+                    {
+                        if (MessageBox.Show((_worksheet.UsedRange.SpecialCells(Excel.XlCellType.xlCellTypeFormulas, Missing).Count).ToString() + " Zellen mit Formeln im benutzten Bereich. Wirklich alle markieren/demarkieren?", "Abfrage", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                        {
+                            foreach (var _cell in _worksheet.UsedRange.SpecialCells(Excel.XlCellType.xlCellTypeFormulas, Missing))
+                            {
+                                Excel.Range cell = (Excel.Range)_cell;
+                                SetFormulaHighlight(cell, isPressed);
+                            }
+                        }
+                        else
+                        {
+                            UI.Ribbon.InvalidateControl("ToggleFormulaVisibility");
+                        }
+                    }
+                    else
                     {
                         foreach (var _cell in _worksheet.UsedRange.SpecialCells(Excel.XlCellType.xlCellTypeFormulas, Missing))
                         {
@@ -126,21 +142,11 @@ namespace prinelio.belvodex.Excel.Classes
                             SetFormulaHighlight(cell, isPressed);
                         }
                     }
-                    else
-                    {
-                        UI.Ribbon.InvalidateControl("ToggleFormulaVisibility");
-                    }
                 }
-                else
+                finally
                 {
-                    foreach (var _cell in _worksheet.UsedRange.SpecialCells(Excel.XlCellType.xlCellTypeFormulas, Missing))
-                    {
-                        Excel.Range cell = (Excel.Range)_cell;
-                        SetFormulaHighlight(cell, isPressed);
-                    }
+                    Globals.ThisAddIn.Application.ScreenUpdating = true;
                 }
-
-                Globals.ThisAddIn.Application.ScreenUpdating = true;
             }
         }
 
@@ -225,7 +231,7 @@ namespace prinelio.belvodex.Excel.Classes
         {
             if (_worksheet.UsedRange.FormatConditions.Count > 0)
             {
-                foreach (Excel.FormatCondition condition in _worksheet.UsedRange.FormatConditions)
+                foreach (Excel.FormatCondition condition in _worksheet.UsedRange.FormatConditions.OfType<Excel.FormatCondition>())
                 {
                     if (condition.Formula1.Contains("=ISTFORMEL"))
                     {
@@ -241,7 +247,7 @@ namespace prinelio.belvodex.Excel.Classes
         {
             if (_worksheet.UsedRange.FormatConditions.Count > 0)
             {
-                foreach (Excel.FormatCondition condition in _worksheet.UsedRange.FormatConditions)
+                foreach (Excel.FormatCondition condition in _worksheet.UsedRange.FormatConditions.OfType<Excel.FormatCondition>())
                 {
                     if (condition.Formula1.Contains("=NICHT(ZELLE(\"Schutz\""))
                     {
@@ -257,10 +263,14 @@ namespace prinelio.belvodex.Excel.Classes
         {
             if (UI.Ribbon.UseSelection)
             {
-                foreach (var _cell in Globals.ThisAddIn.Application.Selection.SpecialCells(Excel.XlCellType.xlCellTypeFormulas))
+                // SpecialCells einer einzelnen Zelle durchsucht den ganzen benutzten Bereich
+                foreach (var _cell in Globals.ThisAddIn.Application.Selection.CountLarge == 1 ? Globals.ThisAddIn.Application.Selection : Globals.ThisAddIn.Application.Selection.SpecialCells(Excel.XlCellType.xlCellTypeFormulas))
                 {
                     Excel.Range cell = (Excel.Range)_cell;
-                    cell.Value = cell.Value;
+                    if (cell.HasFormula)
+                    {
+                        cell.Value = cell.Value;
+                    }
                 }
             }
             else
@@ -277,10 +287,14 @@ namespace prinelio.belvodex.Excel.Classes
         {
             if (UI.Ribbon.UseSelection)
             {
-                foreach (var _cell in Globals.ThisAddIn.Application.Selection.SpecialCells(Excel.XlCellType.xlCellTypeFormulas))
+                // SpecialCells einer einzelnen Zelle durchsucht den ganzen benutzten Bereich
+                foreach (var _cell in Globals.ThisAddIn.Application.Selection.CountLarge == 1 ? Globals.ThisAddIn.Application.Selection : Globals.ThisAddIn.Application.Selection.SpecialCells(Excel.XlCellType.xlCellTypeFormulas))
                 {
                     Excel.Range cell = (Excel.Range)_cell;
-                    cell.Formula = Globals.ThisAddIn.Application.ConvertFormula(cell.Formula, Excel.XlReferenceStyle.xlA1, Excel.XlReferenceStyle.xlA1, Excel.XlReferenceType.xlRelative, cell);
+                    if (cell.HasFormula)
+                    {
+                        cell.Formula = Globals.ThisAddIn.Application.ConvertFormula(cell.Formula, Excel.XlReferenceStyle.xlA1, Excel.XlReferenceStyle.xlA1, Excel.XlReferenceType.xlRelative, cell);
+                    }
                 }
             }
             else
@@ -297,10 +311,14 @@ namespace prinelio.belvodex.Excel.Classes
         {
             if (UI.Ribbon.UseSelection)
             {
-                foreach (var _cell in Globals.ThisAddIn.Application.Selection.SpecialCells(Excel.XlCellType.xlCellTypeFormulas))
+                // SpecialCells einer einzelnen Zelle durchsucht den ganzen benutzten Bereich
+                foreach (var _cell in Globals.ThisAddIn.Application.Selection.CountLarge == 1 ? Globals.ThisAddIn.Application.Selection : Globals.ThisAddIn.Application.Selection.SpecialCells(Excel.XlCellType.xlCellTypeFormulas))
                 {
                     Excel.Range cell = (Excel.Range)_cell;
-                    cell.Formula = Globals.ThisAddIn.Application.ConvertFormula(cell.Formula, Excel.XlReferenceStyle.xlA1, Excel.XlReferenceStyle.xlA1, Excel.XlReferenceType.xlRelRowAbsColumn, cell);
+                    if (cell.HasFormula)
+                    {
+                        cell.Formula = Globals.ThisAddIn.Application.ConvertFormula(cell.Formula, Excel.XlReferenceStyle.xlA1, Excel.XlReferenceStyle.xlA1, Excel.XlReferenceType.xlRelRowAbsColumn, cell);
+                    }
                 }
             }
             else
@@ -317,10 +335,14 @@ namespace prinelio.belvodex.Excel.Classes
         {
             if (UI.Ribbon.UseSelection)
             {
-                foreach (var _cell in Globals.ThisAddIn.Application.Selection.SpecialCells(Excel.XlCellType.xlCellTypeFormulas))
+                // SpecialCells einer einzelnen Zelle durchsucht den ganzen benutzten Bereich
+                foreach (var _cell in Globals.ThisAddIn.Application.Selection.CountLarge == 1 ? Globals.ThisAddIn.Application.Selection : Globals.ThisAddIn.Application.Selection.SpecialCells(Excel.XlCellType.xlCellTypeFormulas))
                 {
                     Excel.Range cell = (Excel.Range)_cell;
-                    cell.Formula = Globals.ThisAddIn.Application.ConvertFormula(cell.Formula, Excel.XlReferenceStyle.xlA1, Excel.XlReferenceStyle.xlA1, Excel.XlReferenceType.xlAbsRowRelColumn, cell);
+                    if (cell.HasFormula)
+                    {
+                        cell.Formula = Globals.ThisAddIn.Application.ConvertFormula(cell.Formula, Excel.XlReferenceStyle.xlA1, Excel.XlReferenceStyle.xlA1, Excel.XlReferenceType.xlAbsRowRelColumn, cell);
+                    }
                 }
             }
             else
@@ -337,10 +359,14 @@ namespace prinelio.belvodex.Excel.Classes
         {
             if (UI.Ribbon.UseSelection)
             {
-                foreach (var _cell in Globals.ThisAddIn.Application.Selection.SpecialCells(Excel.XlCellType.xlCellTypeFormulas))
+                // SpecialCells einer einzelnen Zelle durchsucht den ganzen benutzten Bereich
+                foreach (var _cell in Globals.ThisAddIn.Application.Selection.CountLarge == 1 ? Globals.ThisAddIn.Application.Selection : Globals.ThisAddIn.Application.Selection.SpecialCells(Excel.XlCellType.xlCellTypeFormulas))
                 {
                     Excel.Range cell = (Excel.Range)_cell;
-                    cell.Formula = Globals.ThisAddIn.Application.ConvertFormula(cell.Formula, Excel.XlReferenceStyle.xlA1, Excel.XlReferenceStyle.xlA1, Excel.XlReferenceType.xlAbsolute, cell);
+                    if (cell.HasFormula)
+                    {
+                        cell.Formula = Globals.ThisAddIn.Application.ConvertFormula(cell.Formula, Excel.XlReferenceStyle.xlA1, Excel.XlReferenceStyle.xlA1, Excel.XlReferenceType.xlAbsolute, cell);
+                    }
                 }
             }
             else
