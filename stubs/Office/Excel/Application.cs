@@ -56,6 +56,13 @@ namespace Microsoft.Office.Interop.Excel
         dynamic ActiveSheet { get; }
     }
 
+    public interface Chart
+    {
+        string Name { get; set; }
+
+        XlSheetVisibility Visible { get; set; }
+    }
+
     public interface Sheets : IEnumerable
     {
         dynamic this[object Index] { get; }
@@ -135,6 +142,7 @@ namespace Microsoft.Office.Interop.Excel
     {
         private static readonly Regex Header = new Regex(@"^\[([^\]]+)\]( hidden)?$");
         internal readonly List<WorksheetClass> List = new List<WorksheetClass>();
+        private readonly List<ChartClass> charts = new List<ChartClass>();
 
         internal WorkbookClass(string name, string text)
         {
@@ -181,9 +189,18 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
+        /// <summary>Host and tests: adds a chart sheet after the worksheets.</summary>
+        public ChartClass AddChart(string name)
+        {
+            var chart = new ChartClass { Name = name };
+            charts.Add(chart);
+            return chart;
+        }
+
+        /// <summary>The worksheets, then the chart sheets.</summary>
         public IEnumerator GetEnumerator()
         {
-            return List.GetEnumerator();
+            return List.Cast<object>().Concat(charts).GetEnumerator();
         }
 
         private WorksheetClass Add(string name, bool hidden)
@@ -192,5 +209,13 @@ namespace Microsoft.Office.Interop.Excel
             List.Add(sheet);
             return sheet;
         }
+    }
+
+    /// <summary>A chart sheet: its name and visibility (no chart).</summary>
+    public class ChartClass : Chart
+    {
+        public string Name { get; set; }
+
+        public XlSheetVisibility Visible { get; set; } = XlSheetVisibility.xlSheetVisible;
     }
 }

@@ -122,6 +122,19 @@ namespace prinelio.belvodex.Tests.Excel
         }
 
         [Fact]
+        public void ChartSheetsAreListed()
+        {
+            Open("[Tabelle1]\n1\n[Tabelle2] hidden\n2");
+            ((WorkbookClass)App.ActiveWorkbook).AddChart("Diagramm1");
+            string[] shown = null;
+            using (new ModalDriver(ModalDriver.Work<ToggleSheetVisibility>(dialog => shown = ModalDriver.Control<ListBox>(dialog, "VisibleSheets").Items.Cast<string>().ToArray())))
+            {
+                Click("SheetVisibility");
+            }
+            Assert.Equal(new[] { "Tabelle1", "Diagramm1" }, shown);
+        }
+
+        [Fact]
         public void WindowIsSizedForFullHDCapture()
         {
             App.WindowState = XlWindowState.xlMaximized;

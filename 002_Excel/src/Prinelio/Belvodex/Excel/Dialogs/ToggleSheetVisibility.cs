@@ -17,7 +17,7 @@ namespace prinelio.belvodex.Excel.Dialogs
             VisibleSheets.Items.Clear();
             InvisibleSheets.Items.Clear();
 
-            foreach (Microsoft.Office.Interop.Excel.Worksheet s in Globals.ThisAddIn.Application.Sheets)
+            foreach (dynamic s in Globals.ThisAddIn.Application.Sheets)
             {
 
                 if (s.Visible == Microsoft.Office.Interop.Excel.XlSheetVisibility.xlSheetVisible)
