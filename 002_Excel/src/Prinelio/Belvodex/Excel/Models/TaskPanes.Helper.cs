@@ -20,6 +20,10 @@ namespace Prinelio.Belvodex.Excel.Models
             {
                 Pane = Globals.ThisAddIn.CustomTaskPanes.Add(UserControl, Title, Window);
             }
+            else
+            {
+                UserControl.Dispose();
+            }
 
             if (!AutoDisposeOnHide)
             {
