@@ -196,6 +196,32 @@ namespace prinelio.belvodex.Tests.Word
         }
 
         [Fact]
+        public void CopyAndRemoveActOnTheListSelectedLast()
+        {
+            var doc = Open("Leistung", "kW=Kilowatt");
+            Use(doc, 1, "kW");
+            Master("A=Ampere", "V=Volt");
+            bool enabled = false;
+            List<string> documentView = null, masterView = null;
+            Manage(Work<AbbreviationManager>(form =>
+            {
+                Select(form, "DocumentView", 0);
+                Select(form, "MasterView", 0);
+                enabled = Control<Button>(form, "RemoveItem").Enabled;
+                Click(form, "CopyItem");
+                Select(form, "DocumentView", 0);
+                Select(form, "MasterView", 1);
+                Click(form, "RemoveItem");
+                documentView = Items(form, "DocumentView");
+                masterView = Items(form, "MasterView");
+            }));
+
+            Assert.True(enabled);
+            Assert.Equal(new[] { "|A|Ampere", "✓|kW|Kilowatt" }, documentView);
+            Assert.Equal(new[] { "A|Ampere" }, masterView);
+        }
+
+        [Fact]
         public void UsedAbbreviationCannotBeRemoved()
         {
             var doc = Open("Leistung\nText", "kW=Kilowatt", "H#2O=Wasser");

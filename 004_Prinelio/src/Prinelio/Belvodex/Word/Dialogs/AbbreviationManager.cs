@@ -89,7 +89,7 @@ namespace prinelio.belvodex.Word.Dialogs
 
         private void RemoveItem_Click(object sender, EventArgs e)
         {
-            if(this.DocumentView.SelectedItems.Count>0)
+            if(this.CopyItem.Text == "Kopieren <-" && this.DocumentView.SelectedItems.Count>0)
             {
                 Abbreviation RemoveAbbreviation = new Abbreviation();
                 RemoveAbbreviation.ShortName = this.DocumentView.SelectedItems[0].SubItems[1].Text;
@@ -101,7 +101,7 @@ namespace prinelio.belvodex.Word.Dialogs
                 }
             }
 
-            if (this.MasterView.SelectedItems.Count > 0)
+            if (this.CopyItem.Text == "Kopieren ->" && this.MasterView.SelectedItems.Count > 0)
             {
                 Abbreviation RemoveAbbreviation = new Abbreviation();
                 RemoveAbbreviation.ShortName = this.MasterView.SelectedItems[0].SubItems[0].Text;
@@ -114,7 +114,7 @@ namespace prinelio.belvodex.Word.Dialogs
 
         private void CopyItem_Click(object sender, EventArgs e)
         {
-            if (this.DocumentView.SelectedItems.Count > 0)
+            if (this.CopyItem.Text == "Kopieren <-" && this.DocumentView.SelectedItems.Count > 0)
             {
                 Abbreviation CopyAbbreviation = new Abbreviation();
                 CopyAbbreviation.ShortName = this.DocumentView.SelectedItems[0].SubItems[1].Text;
@@ -122,7 +122,7 @@ namespace prinelio.belvodex.Word.Dialogs
                 this.AbbreviationsInMaster.AddItem(CopyAbbreviation);
             }
 
-            if (this.MasterView.SelectedItems.Count > 0)
+            if (this.CopyItem.Text == "Kopieren ->" && this.MasterView.SelectedItems.Count > 0)
             {
                 Abbreviation CopyAbbreviation = new Abbreviation();
                 CopyAbbreviation.ShortName = this.MasterView.SelectedItems[0].SubItems[0].Text;
@@ -196,6 +196,7 @@ namespace prinelio.belvodex.Word.Dialogs
             this.ShortNameEntry.Text = "";
             this.LongNameEntry.Text = "";
             this.CopyItem.Text = "Kopieren ->";
+            this.RemoveItem.Enabled = true;
         }
 
         private void ImportMaster_Click(object sender, EventArgs e)
