@@ -8,6 +8,7 @@ using Microsoft.Office.Interop.Word;
 using prinelio.belvodex.Word.Classes;
 using prinelio.belvodex.Word.Dialogs;
 using Prinelio.Belvodex.Word.Processors;
+using Prinelio.Belvodex.Word.ViewModels;
 using Xunit;
 using static prinelio.belvodex.Tests.ModalDriver;
 using Model = Prinelio.Belvodex.Word.Models.Abbreviation;
@@ -193,6 +194,26 @@ namespace prinelio.belvodex.Tests.Word
             Assert.Equal(new[] { "|A|Ampere,|kW|Kilowatt / A|Ampere,kW|Kilowatt", "|A|Ampere / A|Ampere,kW|Kilowatt", " / A|Ampere,kW|Kilowatt" }, seen);
             Assert.Empty(doc.CustomXMLParts.Cast<object>());
             Assert.Throws<ArgumentException>(() => doc.CustomDocumentProperties["AbbreviationID"]);
+        }
+
+        [Fact]
+        public void RemovingEveryMasterEntryEmptiesTheMasterFile()
+        {
+            Open("Text");
+            string master = Master("kW=Kilowatt");
+            Manage(Work<AbbreviationManager>(form =>
+            {
+                Select(form, "MasterView", 0);
+                Click(form, "RemoveItem");
+                Click(form, "Save");
+            }));
+            Assert.Empty(XDocument.Parse(File.ReadAllText(master)).Descendants("ShortName"));
+
+            master = Master("A=Ampere");
+            var model = new AbbreviationManageViewModel();
+            model.MasterAbbreviations.Clear();
+            model.StoreAbbreviations();
+            Assert.Empty(XDocument.Parse(File.ReadAllText(master)).Descendants("ShortName"));
         }
 
         [Fact]

@@ -87,12 +87,12 @@ namespace prinelio.belvodex.Word.Classes
             FileInfo fi = new FileInfo(filename);
             if (fi.Exists)
             {
-                StreamReader reader = new StreamReader(filename);
-                RemoveAllItems();
+                using StreamReader reader = new StreamReader(filename);
                 
                 XmlSerializer XMLSerializer = new XmlSerializer(typeof(List<Abbreviation>));
                 StringReader stringReader = new StringReader(reader.ReadToEnd());
                 List<Abbreviation> readerItems = (List<Abbreviation>)XMLSerializer.Deserialize(stringReader);
+                RemoveAllItems();
 
                 foreach (Abbreviation item in readerItems)
                 {

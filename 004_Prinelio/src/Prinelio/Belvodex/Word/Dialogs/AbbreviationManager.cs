@@ -143,7 +143,7 @@ namespace prinelio.belvodex.Word.Dialogs
             {
                 this.AbbreviationsInDocument.RemoveFromDocument();
             }
-            if (this.AbbreviationsInMaster.Count > 0)
+            if (this.AbbreviationsInMaster.Count > 0 || File.Exists(this.ActiveMaster.Text))
             {
                 this.AbbreviationsInMaster.Export(this.ActiveMaster.Text);
                 Registry.SetAbbreviationMasterfile(this.ActiveMaster.Text);

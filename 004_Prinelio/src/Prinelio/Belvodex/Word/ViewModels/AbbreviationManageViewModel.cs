@@ -136,7 +136,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
                 this.abbreviationProcessor.RemoveFromDocument();
             }
 
-            if (this.MasterAbbreviations.Any())
+            if (this.MasterAbbreviations.Any() || File.Exists(this.MasterFile))
             {
                 this.abbreviationProcessor.ExportToFileSystem(this.MasterAbbreviations, this.MasterFile);
             }
