@@ -217,6 +217,23 @@ namespace prinelio.belvodex.Tests.Word
         }
 
         [Fact]
+        public void ImportOfAFileThatIsNoListKeepsTheMasterListAndReleasesTheFile()
+        {
+            Open("Text");
+            string master = Master("kW=Kilowatt"), other = Path.Combine(WordHost.Folder, Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(other, "<Liste/>");
+            Manage(Work<AbbreviationManager>(form =>
+            {
+                Assert.ThrowsAny<InvalidOperationException>(() => Click(form, "ImportMaster"));
+                Click(form, "Save");
+            }), ChooseFile(other));
+
+            File.WriteAllText(other, "<Liste/>");
+            Assert.Equal(new[] { "kW" }, XDocument.Parse(File.ReadAllText(master)).Descendants("ShortName").Select(e => e.Value));
+            Assert.Equal(master, prinelio.belvodex.Share.Data.Registry.GetAbbreviationMasterfile());
+        }
+
+        [Fact]
         public void CopyAndRemoveActOnTheListSelectedLast()
         {
             var doc = Open("Leistung", "kW=Kilowatt");

@@ -208,8 +208,8 @@ namespace prinelio.belvodex.Word.Dialogs
                 OFD.Filter = "Abkürzungsliste (*.xml)|*.xml";
                 if (OFD.ShowDialog()==DialogResult.OK)
                 {
-                    this.ActiveMaster.Text = OFD.FileName;
                     this.AbbreviationsInMaster.Import(OFD.FileName);
+                    this.ActiveMaster.Text = OFD.FileName;
                     RefreshView();
                 }
             }
