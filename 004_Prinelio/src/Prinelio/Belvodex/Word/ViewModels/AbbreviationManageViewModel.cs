@@ -263,7 +263,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
 
         public bool IsAbbreviationCreatable(object parameter)
         {
-            var exists = this.ShortName != null & this.LongName != null;
+            var exists = !string.IsNullOrEmpty(this.ShortName) & !string.IsNullOrEmpty(this.LongName);
 
             exists = exists & this.DocumentAbbreviations.FirstOrDefault(p => p.ShortName == this.ShortName) == null;
 
