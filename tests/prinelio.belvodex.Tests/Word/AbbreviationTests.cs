@@ -8,6 +8,7 @@ using Microsoft.Office.Interop.Word;
 using prinelio.belvodex.Word.Classes;
 using prinelio.belvodex.Word.Dialogs;
 using Prinelio.Belvodex.Word.Processors;
+using Prinelio.Belvodex.Word.ViewModels;
 using Xunit;
 using static prinelio.belvodex.Tests.ModalDriver;
 using Model = Prinelio.Belvodex.Word.Models.Abbreviation;
@@ -193,6 +194,69 @@ namespace prinelio.belvodex.Tests.Word
             Assert.Equal(new[] { "|A|Ampere,|kW|Kilowatt / A|Ampere,kW|Kilowatt", "|A|Ampere / A|Ampere,kW|Kilowatt", " / A|Ampere,kW|Kilowatt" }, seen);
             Assert.Empty(doc.CustomXMLParts.Cast<object>());
             Assert.Throws<ArgumentException>(() => doc.CustomDocumentProperties["AbbreviationID"]);
+        }
+
+        [Fact]
+        public void RemovingEveryMasterEntryEmptiesTheMasterFile()
+        {
+            Open("Text");
+            string master = Master("kW=Kilowatt");
+            Manage(Work<AbbreviationManager>(form =>
+            {
+                Select(form, "MasterView", 0);
+                Click(form, "RemoveItem");
+                Click(form, "Save");
+            }));
+            Assert.Empty(XDocument.Parse(File.ReadAllText(master)).Descendants("ShortName"));
+
+            master = Master("A=Ampere");
+            var model = new AbbreviationManageViewModel();
+            model.MasterAbbreviations.Clear();
+            model.StoreAbbreviations();
+            Assert.Empty(XDocument.Parse(File.ReadAllText(master)).Descendants("ShortName"));
+        }
+
+        [Fact]
+        public void ImportOfAFileThatIsNoListKeepsTheMasterListAndReleasesTheFile()
+        {
+            Open("Text");
+            string master = Master("kW=Kilowatt"), other = Path.Combine(WordHost.Folder, Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(other, "<Liste/>");
+            Manage(Work<AbbreviationManager>(form =>
+            {
+                Assert.ThrowsAny<InvalidOperationException>(() => Click(form, "ImportMaster"));
+                Click(form, "Save");
+            }), ChooseFile(other));
+
+            File.WriteAllText(other, "<Liste/>");
+            Assert.Equal(new[] { "kW" }, XDocument.Parse(File.ReadAllText(master)).Descendants("ShortName").Select(e => e.Value));
+            Assert.Equal(master, prinelio.belvodex.Share.Data.Registry.GetAbbreviationMasterfile());
+        }
+
+        [Fact]
+        public void CopyAndRemoveActOnTheListSelectedLast()
+        {
+            var doc = Open("Leistung", "kW=Kilowatt");
+            Use(doc, 1, "kW");
+            Master("A=Ampere", "V=Volt");
+            bool enabled = false;
+            List<string> documentView = null, masterView = null;
+            Manage(Work<AbbreviationManager>(form =>
+            {
+                Select(form, "DocumentView", 0);
+                Select(form, "MasterView", 0);
+                enabled = Control<Button>(form, "RemoveItem").Enabled;
+                Click(form, "CopyItem");
+                Select(form, "DocumentView", 0);
+                Select(form, "MasterView", 1);
+                Click(form, "RemoveItem");
+                documentView = Items(form, "DocumentView");
+                masterView = Items(form, "MasterView");
+            }));
+
+            Assert.True(enabled);
+            Assert.Equal(new[] { "|A|Ampere", "✓|kW|Kilowatt" }, documentView);
+            Assert.Equal(new[] { "A|Ampere" }, masterView);
         }
 
         [Fact]

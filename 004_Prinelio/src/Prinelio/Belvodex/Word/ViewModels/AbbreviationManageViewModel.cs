@@ -136,7 +136,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
                 this.abbreviationProcessor.RemoveFromDocument();
             }
 
-            if (this.MasterAbbreviations.Any())
+            if (this.MasterAbbreviations.Any() || File.Exists(this.MasterFile))
             {
                 this.abbreviationProcessor.ExportToFileSystem(this.MasterAbbreviations, this.MasterFile);
             }
@@ -263,7 +263,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
 
         public bool IsAbbreviationCreatable(object parameter)
         {
-            var exists = this.ShortName != null & this.LongName != null;
+            var exists = !string.IsNullOrEmpty(this.ShortName) & !string.IsNullOrEmpty(this.LongName);
 
             exists = exists & this.DocumentAbbreviations.FirstOrDefault(p => p.ShortName == this.ShortName) == null;
 
