@@ -231,6 +231,11 @@ namespace Microsoft.Office.Interop.Word
             }
         }
 
+        internal Style Wrapper()
+        {
+            return (Style)MemberwiseClone();
+        }
+
         internal void CopyFrom(Style style)
         {
             Priority = style.Priority;
@@ -319,7 +324,8 @@ namespace Microsoft.Office.Interop.Word
             StyleName = styleName;
         }
 
-        public dynamic Style => doc.StyleList.Find(StyleName);
+        /// <summary>As Word: a new Style object each time it is asked for.</summary>
+        public dynamic Style => doc.StyleList.Find(StyleName)?.Wrapper();
     }
 
     /// <summary>A template: a document file read for its styles and building blocks (none when the file is missing).</summary>

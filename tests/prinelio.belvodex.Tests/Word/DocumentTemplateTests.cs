@@ -169,8 +169,11 @@ namespace prinelio.belvodex.Tests.Word
             string rows = null;
             using (new ModalDriver(Work<AboutTemplate>(f => rows = Rows(Control<ListView>(f, list)))))
                 WordHost.Call("GetAttachedTemplate");
+            var model = new AboutTemplateViewModel();
+            var styles = list == "ParagraphStyleList" ? model.ParagraphStyles : list == "CharacterStyleList" ? model.CharacterStyles : model.TableStyles;
 
             Assert.Equal("✓Benutzt|Unbenutzt", rows);
+            Assert.Equal(rows, string.Join("|", styles.Select(s => (s.IsUsed ? "✓" : "") + s.Name)));
         }
 
         [Fact]

@@ -36,7 +36,7 @@ namespace prinelio.belvodex.Word.Dialogs
 
             foreach (Microsoft.Office.Interop.Word.Table table in Globals.ThisAddIn.Application.ActiveDocument.Tables)
             {
-                if (table.Style == style)
+                if (table.Style.NameLocal == style.NameLocal)
                 {
                     foundStyle = true;
                     break;

@@ -136,7 +136,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
         {
             foreach (Microsoft.Office.Interop.Word.Table table in this.document.Tables)
             {
-                if ((object)table.Style == style)
+                if (table.Style.NameLocal == style.NameLocal)
                 {
                     return true;
                 }
