@@ -47,6 +47,21 @@ namespace prinelio.belvodex.Tests.Word
             Assert.Same(doc, WordHost.App.ActiveDocument);
         }
 
+        [Fact]
+        public void SaveDocumentVersionRefusesTheOriginalsFolderAndName()
+        {
+            var doc = WordHost.Open("Text");
+            List<string> messages;
+            using (var driver = new ModalDriver(Work<BackupDocument>(f => Click(f, "OK")), Press(DialogResult.OK)))
+            {
+                WordHost.Call("SaveDocumentVersion");
+                messages = driver.Messages;
+            }
+
+            Assert.Equal(new[] { "Bitte einen anderen Namen oder Ordner für die Kopie wählen." }, messages);
+            Assert.False(File.Exists(doc.Path + @"\" + doc.Name));
+        }
+
         /// <summary>The source section's settings, by the option that copies them.</summary>
         private static Dictionary<string, string> Settings(Section s)
         {

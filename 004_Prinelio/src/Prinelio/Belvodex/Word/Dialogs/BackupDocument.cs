@@ -42,6 +42,13 @@ namespace prinelio.belvodex.Word.Dialogs
 
         private void OK_Click(object sender, EventArgs e)
         {
+            // Die Kopie darf nicht auf dem geöffneten Original gespeichert werden
+            if (String.Equals(NewFileFolder.Text, originalDocument.Path, StringComparison.OrdinalIgnoreCase) && String.Equals(NewFileName.Text, originalDocument.Name, StringComparison.OrdinalIgnoreCase))
+            {
+                MessageBox.Show("Bitte einen anderen Namen oder Ordner für die Kopie wählen.");
+                return;
+            }
+
             // Speichern des übergebenen Dokuments, respektive der letzten Version
             originalDocument.Save();
 
