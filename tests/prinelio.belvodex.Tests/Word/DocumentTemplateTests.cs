@@ -317,6 +317,30 @@ namespace prinelio.belvodex.Tests.Word
         }
 
         [Fact]
+        public void BibliographyMasterlistManagerSavesTheListWhenEveryEntryIsRemoved()
+        {
+            WordHost.Open("Text");
+            string before = File.ReadAllText(WordHost.ManagerFile);
+            try
+            {
+                using (var stream = File.Create(WordHost.ManagerFile))
+                    new System.Xml.Serialization.XmlSerializer(typeof(List<BibMasterItem>)).Serialize(stream, new List<BibMasterItem> { new BibMasterItem("a.xml", true) });
+                using (new ModalDriver(Work<BibliographyMasterManager>(f =>
+                    {
+                        Select(Control<ListView>(f, "MasterLists"), "a.xml");
+                        Click(f, "RemoveList");
+                        Click(f, "Save");
+                    })))
+                    WordHost.Call("BibliographyMasterlistManager");
+                Assert.Empty(BibliographyMasterProcessor.LoadMasterManagerFile(WordHost.ManagerFile));
+            }
+            finally
+            {
+                File.WriteAllText(WordHost.ManagerFile, before);
+            }
+        }
+
+        [Fact]
         public void SetAutoloadMarksOnlyTheSelectedListAndRemoveAutoloadClearsAll()
         {
             WordHost.Open("Text");

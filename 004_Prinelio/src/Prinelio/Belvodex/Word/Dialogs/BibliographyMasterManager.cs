@@ -85,7 +85,7 @@ namespace prinelio.belvodex.Word.Dialogs
 
         private void Save_Click(object sender, EventArgs e)
         {
-            if (Masters.Count > 0)
+            if (Masters.Count > 0 || File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\imaginado\BibliothekManager.xml"))
             {
                 XmlSerializer ser = new XmlSerializer(typeof(List<BibMasterItem>));
                 FileStream stream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\imaginado\BibliothekManager.xml", FileMode.Create);

@@ -168,7 +168,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
 
         private void WireCommands()
         {
-            StoreMastersInFileCommand = new ActionCommand(StoreMastersInFile, MasterListHasAny);
+            StoreMastersInFileCommand = new ActionCommand(StoreMastersInFile, x => MasterListHasAny(x) || File.Exists(MasterFile));
             RemoveMasterFromListCommand = new ActionCommand(this.RemoveMasterFromList, IsMasterSelected);
             SetSelectedAutoLoadCommand = new ActionCommand(this.SetSelectedAutoLoad, IsMasterSelected);
             RemoveAllAutoLoadCommand = new ActionCommand(this.RemoveAllAutoLoad);
