@@ -80,7 +80,10 @@ namespace Prinelio.Belvodex.Word.ViewModels
                 if (recursive != value)
                 {
                     recursive = value;
-                    GetPicturesInFolder();
+                    if (pictureFolder != null)
+                    {
+                        GetPicturesInFolder();
+                    }
                 }
                 
             }
@@ -135,7 +138,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
 
         public bool Contains(Object element)
         {
-            return !((element as Models.Style).IsBuiltIn == hideBuildIn);
+            return !((element as Models.Style).IsBuiltIn && hideBuildIn);
         }
 
         private void LoadParagraphStylesFromDocument()
