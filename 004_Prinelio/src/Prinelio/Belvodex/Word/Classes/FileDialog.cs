@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace prinelio.belvodex.Word.Classes
 {
-    class FileDialog
+    class FileDialog : IDisposable
     {
         private System.Windows.Forms.OpenFileDialog thisDialog;
 
@@ -95,6 +95,14 @@ namespace prinelio.belvodex.Word.Classes
                 default:
                     break;
             }
+        }
+
+        /// <summary>
+        /// Gibt den Dialog frei
+        /// </summary>
+        public void Dispose()
+        {
+            thisDialog.Dispose();
         }
     }
 }

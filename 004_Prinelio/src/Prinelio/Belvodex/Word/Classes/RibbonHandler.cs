@@ -20,13 +20,15 @@ namespace prinelio.belvodex.Word.Classes
         /// </summary>
         public static void ChangeLinkedPicturesFolderPath()
         {
-            FolderDialog fd = new FolderDialog();
-            fd.Rootfolder = Environment.SpecialFolder.MyComputer;
-            fd.SelectedPath = @"D:\";
-            if (fd.ShowDialog() == DialogResult.OK)
+            using (FolderDialog fd = new FolderDialog())
             {
-                Docu thisDoc = new Docu();
-                thisDoc.ChangeLinkedPicturesFolderPath(fd.SelectedPath);
+                fd.Rootfolder = Environment.SpecialFolder.MyComputer;
+                fd.SelectedPath = @"D:\";
+                if (fd.ShowDialog() == DialogResult.OK)
+                {
+                    Docu thisDoc = new Docu();
+                    thisDoc.ChangeLinkedPicturesFolderPath(fd.SelectedPath);
+                }
             }
         }
 
@@ -164,11 +166,13 @@ namespace prinelio.belvodex.Word.Classes
         /// </summary>
         public static void NewAttachtedTemplate()
         {
-            FileDialog fd = new FileDialog();
-            fd.SetFilter(FileDialog.Filtertype.DOTXonly);
-            if (fd.ShowDialog() == DialogResult.OK)
+            using (FileDialog fd = new FileDialog())
             {
-                Globals.ThisAddIn.Application.ActiveDocument.set_AttachedTemplate(fd.FileName);
+                fd.SetFilter(FileDialog.Filtertype.DOTXonly);
+                if (fd.ShowDialog() == DialogResult.OK)
+                {
+                    Globals.ThisAddIn.Application.ActiveDocument.set_AttachedTemplate(fd.FileName);
+                }
             }
         }
 

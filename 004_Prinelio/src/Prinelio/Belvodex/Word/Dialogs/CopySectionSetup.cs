@@ -43,7 +43,7 @@ namespace prinelio.belvodex.Word.Dialogs
             this.Sections.Items.Clear();
             for (int i = 1; i < Globals.ThisAddIn.Application.ActiveDocument.Sections.Count + 1; i++)
             {
-                if (Globals.ThisAddIn.Application.Selection.Information[WdInformation.wdActiveEndSectionNumber] != i)
+                if (Globals.ThisAddIn.Application.Selection.Sections[1].Index != i)
                 {
                     this.Sections.Items.Add("Abschnitt " + i);
                 }

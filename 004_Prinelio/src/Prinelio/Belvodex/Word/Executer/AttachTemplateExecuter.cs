@@ -8,16 +8,17 @@ namespace Prinelio.Belvodex.Word.Executer
     {
         public void Execute(bool pressed = false)
         {
-            var dialog = new FileDialog();
-
-            dialog.SetFilter(FileDialog.Filtertype.DOTXonly);
-
-            if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            using (var dialog = new FileDialog())
             {
-                Document document = Globals.ThisAddIn.Application.ActiveDocument;
-                object templatePath = dialog.FileName;
+                dialog.SetFilter(FileDialog.Filtertype.DOTXonly);
 
-                document.set_AttachedTemplate(ref templatePath);
+                if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    Document document = Globals.ThisAddIn.Application.ActiveDocument;
+                    object templatePath = dialog.FileName;
+
+                    document.set_AttachedTemplate(ref templatePath);
+                }
             }
         }
 

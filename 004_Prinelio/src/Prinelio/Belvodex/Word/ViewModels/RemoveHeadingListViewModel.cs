@@ -34,7 +34,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
         public ObservableCollection<string> SelectedHeadings { get; set; }
         public bool IsHeadingSelected(object parameter)
         {
-            return this.SelectedHeadings != null;
+            return this.SelectedHeadings != null && this.SelectedHeadings.Count > 0;
         }
 
         public ICommand RemoveListingCommand { get; set; }
