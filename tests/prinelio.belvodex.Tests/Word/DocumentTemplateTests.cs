@@ -47,6 +47,21 @@ namespace prinelio.belvodex.Tests.Word
             Assert.Same(doc, WordHost.App.ActiveDocument);
         }
 
+        [Fact]
+        public void SaveDocumentVersionRefusesTheOriginalsFolderAndName()
+        {
+            var doc = WordHost.Open("Text");
+            List<string> messages;
+            using (var driver = new ModalDriver(Work<BackupDocument>(f => Click(f, "OK")), Press(DialogResult.OK)))
+            {
+                WordHost.Call("SaveDocumentVersion");
+                messages = driver.Messages;
+            }
+
+            Assert.Equal(new[] { "Bitte einen anderen Namen oder Ordner für die Kopie wählen." }, messages);
+            Assert.False(File.Exists(doc.Path + @"\" + doc.Name));
+        }
+
         /// <summary>The source section's settings, by the option that copies them.</summary>
         private static Dictionary<string, string> Settings(Section s)
         {
@@ -169,8 +184,11 @@ namespace prinelio.belvodex.Tests.Word
             string rows = null;
             using (new ModalDriver(Work<AboutTemplate>(f => rows = Rows(Control<ListView>(f, list)))))
                 WordHost.Call("GetAttachedTemplate");
+            var model = new AboutTemplateViewModel();
+            var styles = list == "ParagraphStyleList" ? model.ParagraphStyles : list == "CharacterStyleList" ? model.CharacterStyles : model.TableStyles;
 
             Assert.Equal("✓Benutzt|Unbenutzt", rows);
+            Assert.Equal(rows, string.Join("|", styles.Select(s => (s.IsUsed ? "✓" : "") + s.Name)));
         }
 
         [Fact]
@@ -296,6 +314,30 @@ namespace prinelio.belvodex.Tests.Word
             Assert.Equal("Sources", System.Xml.Linq.XElement.Load(neu).Name.LocalName);
             Assert.Equal(new[] { q, neu }, BibliographyMasterProcessor.LoadMasterManagerFile(WordHost.ManagerFile).Select(m => m.FileName));
             Assert.Equal(neu, BibliographyMasterProcessor.LoadMasterManagerFile(WordHost.ManagerFile).Single(m => m.AutoLoad).FileName);
+        }
+
+        [Fact]
+        public void BibliographyMasterlistManagerSavesTheListWhenEveryEntryIsRemoved()
+        {
+            WordHost.Open("Text");
+            string before = File.ReadAllText(WordHost.ManagerFile);
+            try
+            {
+                using (var stream = File.Create(WordHost.ManagerFile))
+                    new System.Xml.Serialization.XmlSerializer(typeof(List<BibMasterItem>)).Serialize(stream, new List<BibMasterItem> { new BibMasterItem("a.xml", true) });
+                using (new ModalDriver(Work<BibliographyMasterManager>(f =>
+                    {
+                        Select(Control<ListView>(f, "MasterLists"), "a.xml");
+                        Click(f, "RemoveList");
+                        Click(f, "Save");
+                    })))
+                    WordHost.Call("BibliographyMasterlistManager");
+                Assert.Empty(BibliographyMasterProcessor.LoadMasterManagerFile(WordHost.ManagerFile));
+            }
+            finally
+            {
+                File.WriteAllText(WordHost.ManagerFile, before);
+            }
         }
 
         [Fact]
