@@ -323,8 +323,7 @@ namespace prinelio.belvodex.Tests.Word
             string before = File.ReadAllText(WordHost.ManagerFile);
             try
             {
-                using (var stream = File.Create(WordHost.ManagerFile))
-                    new System.Xml.Serialization.XmlSerializer(typeof(List<BibMasterItem>)).Serialize(stream, new List<BibMasterItem> { new BibMasterItem("a.xml", true) });
+                WordHost.WriteManagerFile(new BibMasterItem("a.xml", true));
                 using (new ModalDriver(Work<BibliographyMasterManager>(f =>
                     {
                         Select(Control<ListView>(f, "MasterLists"), "a.xml");
@@ -344,9 +343,7 @@ namespace prinelio.belvodex.Tests.Word
         public void SetAutoloadMarksOnlyTheSelectedListAndRemoveAutoloadClearsAll()
         {
             WordHost.Open("Text");
-            var lists = new List<BibMasterItem> { new BibMasterItem("a.xml", true), new BibMasterItem("b.xml", false), new BibMasterItem("c.xml", true) };
-            using (var stream = File.Create(WordHost.ManagerFile))
-                new System.Xml.Serialization.XmlSerializer(typeof(List<BibMasterItem>)).Serialize(stream, lists);
+            WordHost.WriteManagerFile(new BibMasterItem("a.xml", true), new BibMasterItem("b.xml", false), new BibMasterItem("c.xml", true));
             var rows = new List<string>();
             using (new ModalDriver(Work<BibliographyMasterManager>(f =>
                 {

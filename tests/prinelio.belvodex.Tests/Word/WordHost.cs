@@ -39,6 +39,13 @@ namespace prinelio.belvodex.Tests.Word
         /// <summary>The bibliography manager's file (read on use: Start sets the data folder).</summary>
         public static string ManagerFile => Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\imaginado\BibliothekManager.xml";
 
+        /// <summary>Writes the bibliography manager's file with these lists, as the manager saves it.</summary>
+        public static void WriteManagerFile(params BibMasterItem[] lists)
+        {
+            using (var stream = File.Create(ManagerFile))
+                new XmlSerializer(typeof(List<BibMasterItem>)).Serialize(stream, lists.ToList());
+        }
+
         private static Application Start()
         {
             if (Directory.Exists(Folder)) Directory.Delete(Folder, true);
@@ -49,8 +56,7 @@ namespace prinelio.belvodex.Tests.Word
             Directory.CreateDirectory(Path.Combine(Folder, "config"));
             File.WriteAllText(Path.Combine(Folder, "config", "user-dirs.dirs"), "XDG_DESKTOP_DIR=\"" + Directory.CreateDirectory(Path.Combine(Folder, "Desktop")).FullName + "\"\n");
             File.WriteAllText(AutoLoadMasterList, "<Sources/>");
-            using (var stream = File.Create(ManagerFile))
-                new XmlSerializer(typeof(List<BibMasterItem>)).Serialize(stream, new List<BibMasterItem> { new BibMasterItem(AutoLoadMasterList, true) });
+            WriteManagerFile(new BibMasterItem(AutoLoadMasterList, true));
 
             var app = new Application();
             var addIn = new ThisAddIn(new HostFactory(), new HostServices(app));
