@@ -49,13 +49,13 @@ namespace Prinelio.Belvodex.Data.Manager.ViewModels
                 const string UNINSTALL_REGSUBKEY = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall";
                 using (var uninstallSubKey = Registry.LocalMachine.OpenSubKey(UNINSTALL_REGSUBKEY))
                 {
-                    foreach (var innerSubKeys in uninstallSubKey.GetSubKeyNames().Select(o => uninstallSubKey.OpenSubKey(o)))
+                    foreach (var innerSubKey in uninstallSubKey.GetSubKeyNames().Select(o => uninstallSubKey.OpenSubKey(o)))
                     {
-                        using (innerSubKeys)
+                        using (innerSubKey)
                         {
-                            if ((string)innerSubKeys.GetValue("DisplayName") == "Prinelio Office eXtension")
+                            if ((string)innerSubKey.GetValue("DisplayName") == "Prinelio Office eXtension")
                             {
-                                return new Version(innerSubKeys.GetValue("DisplayVersion").ToString());
+                                return new Version(innerSubKey.GetValue("DisplayVersion").ToString());
                             }
                         }
                     }
@@ -72,9 +72,9 @@ namespace Prinelio.Belvodex.Data.Manager.ViewModels
                 var licenseFile = Directory.GetFiles(_assemblyDirectory, "License.txt", SearchOption.TopDirectoryOnly);
                 if (licenseFile.Any())
                 {
-                    using (var fs = new StreamReader(licenseFile.First()))
+                    using (var reader = new StreamReader(licenseFile.First()))
                     {
-                        return fs.ReadToEnd();
+                        return reader.ReadToEnd();
                     }
                 }
                 return string.Empty;
