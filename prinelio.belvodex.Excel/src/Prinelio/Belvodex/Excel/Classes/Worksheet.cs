@@ -9,7 +9,7 @@ namespace prinelio.belvodex.Excel.Classes
     class Worksheet
     {
         private Excel.Worksheet _worksheet;
-        private object Missing = System.Reflection.Missing.Value; // Platzhalter für Optional-Paramater
+        private object Missing = System.Reflection.Missing.Value; // Platzhalter für Optional-Parameter
 
         // Klassen-Konstruktor | Constructor
         public Worksheet()

@@ -94,7 +94,7 @@ namespace prinelio.belvodex.Excel.UI
         }
         #endregion
 
-        #region Toogle
+        #region Toggle
 
         public void Toggle_Click(Microsoft.Office.Core.IRibbonControl ribbonControl, bool pressed)
         {
