@@ -164,7 +164,7 @@ namespace prinelio.belvodex.Word.Classes
         /// <summary>
         /// Explizites Setzen eines Dokumentvorlagenattributs auf DOTX-Datei
         /// </summary>
-        public static void NewAttachtedTemplate()
+        public static void NewAttachedTemplate()
         {
             using (FileDialog fd = new FileDialog())
             {

@@ -26,8 +26,8 @@ namespace prinelio.belvodex.Word.Dialogs
                 paragraphStyle = ParagraphStyle.Text;
             }
 
-            var range = Globals.ThisAddIn.Application.Selection.Paragraphs[1].Range.ContentControls;
-            dynamic cc = range.Add(Microsoft.Office.Interop.Word.WdContentControlType.wdContentControlRichText);
+            var contentControls = Globals.ThisAddIn.Application.Selection.Paragraphs[1].Range.ContentControls;
+            dynamic cc = contentControls.Add(Microsoft.Office.Interop.Word.WdContentControlType.wdContentControlRichText);
             cc.Title = "AbkVerzeichnis";
             cc.Range.Text = "";
             cc.SetPlaceholderText(null, null, "");

@@ -59,7 +59,7 @@ namespace prinelio.belvodex.Word.Dialogs
             this.FormatLibrary.Size = new System.Drawing.Size(505, 320);
             this.FormatLibrary.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
             this.FormatLibrary.TabIndex = 0;
-            this.FormatLibrary.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.tabControl1_DrawItem);
+            this.FormatLibrary.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.FormatLibrary_DrawItem);
             // 
             // ParagraphFormat
             // 

@@ -13,7 +13,7 @@ namespace prinelio.belvodex.Word.Dialogs
             InitializeComponent();
         }
 
-        private void tabControl1_DrawItem(object sender, DrawItemEventArgs e)
+        private void FormatLibrary_DrawItem(object sender, DrawItemEventArgs e)
         {
             // Get the Graphics object.
             Graphics g = e.Graphics;

@@ -18,12 +18,12 @@ namespace prinelio.belvodex.Word.Dialogs
 
         private void GetFolder_Click(object sender, EventArgs e)
         {
-            FolderDialog FolderDialog01 = new FolderDialog();
+            FolderDialog folderDialog = new FolderDialog();
 
-            FolderDialog01.Rootfolder = Environment.SpecialFolder.Desktop;
-            if (FolderDialog01.ShowDialog() == DialogResult.OK)
+            folderDialog.Rootfolder = Environment.SpecialFolder.Desktop;
+            if (folderDialog.ShowDialog() == DialogResult.OK)
             {
-                NewFileFolder.Text = FolderDialog01.SelectedPath;
+                NewFileFolder.Text = folderDialog.SelectedPath;
             }
         }
 

@@ -22,13 +22,13 @@ namespace prinelio.belvodex.Word.Dialogs
 
         private void NewList_Click(object sender, EventArgs e)
         {
-            using (SaveFileDialog Save1 = new SaveFileDialog())
+            using (SaveFileDialog saveFileDialog = new SaveFileDialog())
             {
-                Save1.Title = "Neue leere Masterliste anlegen";
-                Save1.InitialDirectory = @"C:\";
-                Save1.Filter = "XML-Dateien (*.xml)|*.xml";
+                saveFileDialog.Title = "Neue leere Masterliste anlegen";
+                saveFileDialog.InitialDirectory = @"C:\";
+                saveFileDialog.Filter = "XML-Dateien (*.xml)|*.xml";
 
-                if (Save1.ShowDialog() == DialogResult.OK)
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     XNamespace bib = "http://schemas.openxmlformats.org/officeDocument/2006/bibliography";
 
@@ -36,10 +36,10 @@ namespace prinelio.belvodex.Word.Dialogs
                                             new XAttribute("SelectedStyle", ""),
                                             new XAttribute(XNamespace.Xmlns + "b", bib));
 
-                    MasterXML.Save(Save1.FileName);
+                    MasterXML.Save(saveFileDialog.FileName);
 
                     // Hinzufügen zur lokalen Liste der Bibliotheken
-                    BibMasterItem MasterItem = new BibMasterItem(Save1.FileName, false);
+                    BibMasterItem MasterItem = new BibMasterItem(saveFileDialog.FileName, false);
 
                     Masters.Add(MasterItem);
 
@@ -97,16 +97,16 @@ namespace prinelio.belvodex.Word.Dialogs
 
         private void AddList_Click(object sender, EventArgs e)
         {
-            using (OpenFileDialog Open1 = new OpenFileDialog())
+            using (OpenFileDialog openFileDialog = new OpenFileDialog())
             {
-                Open1.Title = "Vorhande Masterliste angeben";
-                Open1.InitialDirectory = @"C:\";
-                Open1.Filter = "XML-Dateien (*.xml)|*.xml";
-                Open1.Multiselect = false;
+                openFileDialog.Title = "Vorhande Masterliste angeben";
+                openFileDialog.InitialDirectory = @"C:\";
+                openFileDialog.Filter = "XML-Dateien (*.xml)|*.xml";
+                openFileDialog.Multiselect = false;
 
-                if (Open1.ShowDialog() == DialogResult.OK)
+                if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    BibMasterItem MasterItem = new BibMasterItem(Open1.FileName, false);
+                    BibMasterItem MasterItem = new BibMasterItem(openFileDialog.FileName, false);
                     Masters.Add(MasterItem);
                     MasterItem = null;
                     RefreshView();

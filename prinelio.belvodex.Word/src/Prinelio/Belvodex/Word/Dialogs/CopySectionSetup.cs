@@ -65,67 +65,67 @@ namespace prinelio.belvodex.Word.Dialogs
             Selection Selection = App.Selection;
 
 
-            int region = 0;
+            int sectionNumber = 0;
 
             try
             {                
                 foreach (var selectedSection in this.Sections.SelectedItems)
                 {
-                    region = Convert.ToInt32(this.Sections.GetItemText(selectedSection).Substring("Abschnitt ".Length));
+                    sectionNumber = Convert.ToInt32(this.Sections.GetItemText(selectedSection).Substring("Abschnitt ".Length));
 
                     if (this.WithMargin.Checked == true)
                     {
-                        ActiveDoc.Sections[region].PageSetup.TopMargin = Selection.Sections[1].PageSetup.TopMargin;
-                        ActiveDoc.Sections[region].PageSetup.BottomMargin = Selection.Sections[1].PageSetup.BottomMargin;
-                        ActiveDoc.Sections[region].PageSetup.LeftMargin = Selection.Sections[1].PageSetup.LeftMargin;
-                        ActiveDoc.Sections[region].PageSetup.RightMargin = Selection.Sections[1].PageSetup.RightMargin;
+                        ActiveDoc.Sections[sectionNumber].PageSetup.TopMargin = Selection.Sections[1].PageSetup.TopMargin;
+                        ActiveDoc.Sections[sectionNumber].PageSetup.BottomMargin = Selection.Sections[1].PageSetup.BottomMargin;
+                        ActiveDoc.Sections[sectionNumber].PageSetup.LeftMargin = Selection.Sections[1].PageSetup.LeftMargin;
+                        ActiveDoc.Sections[sectionNumber].PageSetup.RightMargin = Selection.Sections[1].PageSetup.RightMargin;
                     }
 
                     if (this.WithPaperSize.Checked == true)
                     {
-                        ActiveDoc.Sections[region].PageSetup.PaperSize = Selection.Sections[1].PageSetup.PaperSize;
+                        ActiveDoc.Sections[sectionNumber].PageSetup.PaperSize = Selection.Sections[1].PageSetup.PaperSize;
                     }
                     
                     if (this.WithOrientation.Checked == true)
                     {
-                        ActiveDoc.Sections[region].PageSetup.Orientation = Selection.Sections[1].PageSetup.Orientation;
+                        ActiveDoc.Sections[sectionNumber].PageSetup.Orientation = Selection.Sections[1].PageSetup.Orientation;
                     }
 
                     if (this.WithVerticalAlignment.Checked == true)
                     {
-                        ActiveDoc.Sections[region].PageSetup.VerticalAlignment = Selection.Sections[1].PageSetup.VerticalAlignment;
+                        ActiveDoc.Sections[sectionNumber].PageSetup.VerticalAlignment = Selection.Sections[1].PageSetup.VerticalAlignment;
                     }
 
                     if (this.WithHeaderDistance.Checked == true)
                     {
-                        ActiveDoc.Sections[region].PageSetup.HeaderDistance = Selection.Sections[1].PageSetup.HeaderDistance;
+                        ActiveDoc.Sections[sectionNumber].PageSetup.HeaderDistance = Selection.Sections[1].PageSetup.HeaderDistance;
                     }
 
                     if (this.WithFooterDistance.Checked == true)
                     {
-                        ActiveDoc.Sections[region].PageSetup.FooterDistance = Selection.Sections[1].PageSetup.FooterDistance;
+                        ActiveDoc.Sections[sectionNumber].PageSetup.FooterDistance = Selection.Sections[1].PageSetup.FooterDistance;
                     }
 
                     if (this.WithHeader.Checked == true)
                     {
                         Selection.Sections[1].Headers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Copy();
-                        ActiveDoc.Sections[region].Headers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Paste();
+                        ActiveDoc.Sections[sectionNumber].Headers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Paste();
 
                         // delete inserted empty paragraph
-                        int paragrapthsCount = Selection.Sections[1].Headers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Paragraphs.Count + 1;
+                        int paragraphsCount = Selection.Sections[1].Headers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Paragraphs.Count + 1;
                         object MissingItem = Type.Missing;
-                        ActiveDoc.Sections[region].Headers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Paragraphs[paragrapthsCount].Range.Delete(ref MissingItem, ref MissingItem);
+                        ActiveDoc.Sections[sectionNumber].Headers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Paragraphs[paragraphsCount].Range.Delete(ref MissingItem, ref MissingItem);
                     }
                     
                     if (this.WithFooter.Checked == true)
                     {
                         Selection.Sections[1].Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Copy();
-                        ActiveDoc.Sections[region].Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Paste();
+                        ActiveDoc.Sections[sectionNumber].Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Paste();
 
                         // delete inserted empty paragraph
-                        int paragrapthsCount = Selection.Sections[1].Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Paragraphs.Count + 1;
+                        int paragraphsCount = Selection.Sections[1].Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Paragraphs.Count + 1;
                         object MissingItem = Type.Missing;
-                        ActiveDoc.Sections[region].Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Paragraphs[paragrapthsCount].Range.Delete(ref MissingItem, ref MissingItem);
+                        ActiveDoc.Sections[sectionNumber].Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Paragraphs[paragraphsCount].Range.Delete(ref MissingItem, ref MissingItem);
                     }
                 }
             }

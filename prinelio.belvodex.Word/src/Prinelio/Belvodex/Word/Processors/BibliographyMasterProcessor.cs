@@ -20,9 +20,9 @@ namespace Prinelio.Belvodex.Word.Processors
             try
             {
                 XmlSerializer ser = new XmlSerializer(typeof(List<BibliographyMaster>));
-                using (FileStream streem = new FileStream(fileName, FileMode.Open))
+                using (FileStream stream = new FileStream(fileName, FileMode.Open))
                 {
-                    var storeList = (ser.Deserialize(streem) as List<BibliographyMaster>);
+                    var storeList = (ser.Deserialize(stream) as List<BibliographyMaster>);
                     return new ObservableCollection<BibliographyMaster>(storeList);
                 }
             }
@@ -30,9 +30,9 @@ namespace Prinelio.Belvodex.Word.Processors
             catch (Exception)
             {
                 XmlSerializer ser = new XmlSerializer(typeof(List<BibMasterItem>));
-                using (FileStream streem = new FileStream(fileName, FileMode.Open))
+                using (FileStream stream = new FileStream(fileName, FileMode.Open))
                 {
-                    var storeList = (ser.Deserialize(streem) as List<BibMasterItem>);
+                    var storeList = (ser.Deserialize(stream) as List<BibMasterItem>);
 
                     ObservableCollection<BibliographyMaster> response = new ObservableCollection<BibliographyMaster>();
                     foreach (var item in storeList)
@@ -51,9 +51,9 @@ namespace Prinelio.Belvodex.Word.Processors
         public static void StoreMasterManagerFile(ObservableCollection<BibliographyMaster> bibliographyMasters, string fileName)
         {
             XmlSerializer ser = new XmlSerializer(typeof(ObservableCollection<BibliographyMaster>));
-            using (FileStream streem = new FileStream(fileName, FileMode.Create))
+            using (FileStream stream = new FileStream(fileName, FileMode.Create))
             {
-                ser.Serialize(streem, bibliographyMasters);
+                ser.Serialize(stream, bibliographyMasters);
             }
         }
     }

@@ -60,13 +60,13 @@ namespace prinelio.belvodex.Word.UI
                     break;
 
                 case "RemoveAttachedTemplate":
-                    var a = Globals.ThisAddIn.Application.ActiveDocument;
+                    var document = Globals.ThisAddIn.Application.ActiveDocument;
                     object Template = null;
-                    a.set_AttachedTemplate(ref Template);
+                    document.set_AttachedTemplate(ref Template);
                     break;
 
                 case "NewAttachedTemplate":
-                    RibbonHandler.NewAttachtedTemplate();
+                    RibbonHandler.NewAttachedTemplate();
                     break;
 
                 case "RemoveHeadingList":
@@ -95,7 +95,7 @@ namespace prinelio.belvodex.Word.UI
                 #endregion
                 #region designtoolsTab
 
-                #region PictrueImporter
+                #region PictureImporter
                 case "ImportPictureFolderButton":
                     RibbonHandler.ImportPicturesFromFolder();
                     break;
@@ -205,17 +205,17 @@ namespace prinelio.belvodex.Word.UI
                 // ZOOM
                 #region ViewZoom
                 case "ViewZoomPercentage":
-                    if (Int32.TryParse(Text, out int nri1) && Convert.ToInt32(Text) > 9 & Convert.ToInt32(Text) < 501)
+                    if (Int32.TryParse(Text, out _) && Convert.ToInt32(Text) > 9 & Convert.ToInt32(Text) < 501)
                         Globals.ThisAddIn.Application.ActiveWindow.View.Zoom.Percentage = Convert.ToInt32(Text);
                     InvalidateControl("ViewZoomPercentage");
                     break;
                 case "ViewZoomPageRows":
-                    if (Int32.TryParse(Text, out int nri2) && Convert.ToInt32(Text) > 0 & Convert.ToInt32(Text) < 100)
+                    if (Int32.TryParse(Text, out _) && Convert.ToInt32(Text) > 0 & Convert.ToInt32(Text) < 100)
                         Globals.ThisAddIn.Application.ActiveWindow.View.Zoom.PageRows = Convert.ToInt32(Text);
                     InvalidateControl("ViewZoomPageRows");
                     break;
                 case "ViewZoomPageColumns":
-                    if (Int32.TryParse(Text, out int nri3) && Convert.ToInt32(Text) > 0 & Convert.ToInt32(Text) < 100)
+                    if (Int32.TryParse(Text, out _) && Convert.ToInt32(Text) > 0 & Convert.ToInt32(Text) < 100)
                         Globals.ThisAddIn.Application.ActiveWindow.View.Zoom.PageColumns = Convert.ToInt32(Text);
                     InvalidateControl("ViewZoomPageColumns");
                     break;

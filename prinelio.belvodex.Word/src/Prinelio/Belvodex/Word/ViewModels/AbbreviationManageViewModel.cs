@@ -263,11 +263,11 @@ namespace Prinelio.Belvodex.Word.ViewModels
 
         public bool IsAbbreviationCreatable(object parameter)
         {
-            var exists = !string.IsNullOrEmpty(this.ShortName) & !string.IsNullOrEmpty(this.LongName);
+            var creatable = !string.IsNullOrEmpty(this.ShortName) & !string.IsNullOrEmpty(this.LongName);
 
-            exists = exists & this.DocumentAbbreviations.FirstOrDefault(p => p.ShortName == this.ShortName) == null;
+            creatable = creatable & this.DocumentAbbreviations.FirstOrDefault(p => p.ShortName == this.ShortName) == null;
 
-            return exists;
+            return creatable;
         }
 
         public bool IsAbbreviationRemovable(object parameter)

@@ -24,8 +24,8 @@ namespace Prinelio.Belvodex.Word.ViewModels
 
         public void RemoveCharacterStyle()
         {
-            new Docu(this.document).RemoveStyles(this.SelectedCharactrerStyles.Select(p => p.Name).ToList());
-            this.SelectedCharactrerStyles.Clear();
+            new Docu(this.document).RemoveStyles(this.SelectedCharacterStyles.Select(p => p.Name).ToList());
+            this.SelectedCharacterStyles.Clear();
             this.GetStyles();
         }
     }

@@ -29,7 +29,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
             this.document = Globals.ThisAddIn.Application.ActiveDocument;
             this.attachedTemplate = (Microsoft.Office.Interop.Word.Template)this.document.AttachedTemplate;
             this.SelectedParagraphStyles = new ObservableCollection<Style>();
-            this.SelectedCharactrerStyles = new ObservableCollection<Style>();
+            this.SelectedCharacterStyles = new ObservableCollection<Style>();
 
             this.GetStyles();
             this.GetBuildingBlocks();
@@ -69,7 +69,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
 
         public ObservableCollection<Style> SelectedParagraphStyles { get; set; }
 
-        public ObservableCollection<Style> SelectedCharactrerStyles { get; set; }
+        public ObservableCollection<Style> SelectedCharacterStyles { get; set; }
 
         public string TemplateName
         {
@@ -152,7 +152,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
 
         public bool IsCharacterStyleSelected(object parameter)
         {
-            return this.SelectedCharactrerStyles.Any();
+            return this.SelectedCharacterStyles.Any();
         }
 
         #endregion

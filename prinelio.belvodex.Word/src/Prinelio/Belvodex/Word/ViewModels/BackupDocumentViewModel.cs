@@ -37,7 +37,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
         public int ChartCount { get { return originalDocument.CountLinkedCharts() > 0 ? originalDocument.CountLinkedCharts() : 0; } }
         public int OleCount { get { return originalDocument.CountLinkedOle() > 0 ? originalDocument.CountLinkedOle() : 0; } }
 
-        public bool IsBackupPossible(object paramter)
+        public bool IsBackupPossible(object parameter)
         {
             return
                 !String.IsNullOrEmpty(Folder)

@@ -44,7 +44,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
         public List<Microsoft.Office.Interop.Word.Section> SelectedItems { get; set; }
         public Microsoft.Office.Interop.Word.Section ActiveSection { get; set; }
 
-        public bool CanCopySection(Object paramter)
+        public bool CanCopySection(Object parameter)
         {
             return DestinationSections.Any() & SelectedItems.Any();
         }
@@ -101,7 +101,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
 
                     if (CopyFooter | CopyAll)
                     {
-                        //Kopieren des Fooders
+                        //Kopieren des Footers
                         ActiveSection.Footers[Microsoft.Office.Interop.Word.WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Copy();
                         destinationSection.Footers[Microsoft.Office.Interop.Word.WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Paste();
 

@@ -18,7 +18,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
     {
         private readonly Document document;
         private readonly ObservableCollection<Models.Style> styles;
-        private bool hideBuildIn;
+        private bool hideBuiltIn;
         private bool recursive;
         private List<FileInfo> picturesInFolders;
         private string pictureFolder;
@@ -27,7 +27,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
         {
             if (Process.GetCurrentProcess().ProcessName != "devenv")
             {
-                hideBuildIn = false;
+                hideBuiltIn = false;
 
                 EmbedPictures = true;
                 EnablePictureTitle = true;
@@ -55,13 +55,13 @@ namespace Prinelio.Belvodex.Word.ViewModels
         public bool HideBuiltIn {
             get
             {
-                return hideBuildIn;
+                return hideBuiltIn;
             }
             set
             {
-                if (hideBuildIn != value)
+                if (hideBuiltIn != value)
                 {
-                    hideBuildIn = value;
+                    hideBuiltIn = value;
                     StylesFilterView.Filter = new Predicate<object>(Contains);
                     NotifyPropertyChanged("StylesFilterView");
                 }
@@ -138,7 +138,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
 
         public bool Contains(Object element)
         {
-            return !((element as Models.Style).IsBuiltIn && hideBuildIn);
+            return !((element as Models.Style).IsBuiltIn && hideBuiltIn);
         }
 
         private void LoadParagraphStylesFromDocument()

@@ -2,7 +2,7 @@ using prinelio.belvodex.Word;
 
 namespace Prinelio.Belvodex.Word.Executer
 {
-    class UpdateStylesFromtemplateExecuter : IExecuter
+    class UpdateStylesFromTemplateExecuter : IExecuter
     {
         public void Execute(bool pressed = false)
         {
