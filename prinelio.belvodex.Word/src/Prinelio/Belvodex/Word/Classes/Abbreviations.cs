@@ -68,7 +68,7 @@ namespace prinelio.belvodex.Word.Classes
             List<Abbreviation> items = new List<Abbreviation>(_abbreviations.Count);
             foreach (string key in _abbreviations.Keys)
             {
-                items.Add(new Abbreviation(key, _abbreviations[key].ToString()));
+                items.Add(new Abbreviation(key, _abbreviations[key]));
             }
 
             XmlSerializer xmlSerializer = new XmlSerializer(typeof(List<Abbreviation>));

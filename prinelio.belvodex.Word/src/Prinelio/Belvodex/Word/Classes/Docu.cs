@@ -105,7 +105,7 @@ namespace prinelio.belvodex.Word.Classes
             thisDocument.CustomDocumentProperties["belvodexViewZoomPercentage"].Delete();
             thisDocument.CustomDocumentProperties["belvodexViewZoomPageColumns"].Delete();
             thisDocument.CustomDocumentProperties["belvodexViewZoomPageRows"].Delete();
-            int boldwert = (int)thisDocument.Characters.First.Font.Bold;
+            int boldwert = thisDocument.Characters.First.Font.Bold;
             thisDocument.Characters.First.Font.Bold = -1;
             thisDocument.Characters.First.Font.Bold = 0;
             thisDocument.Characters.First.Font.Bold = boldwert;

@@ -65,8 +65,7 @@ namespace prinelio.belvodex.Word.Classes
         /// </summary>
         public DialogResult ShowDialog()
         {
-            var result = thisDialog.ShowDialog();
-            return result;
+            return thisDialog.ShowDialog();
         }
 
         /// <summary>

@@ -210,8 +210,6 @@ namespace prinelio.belvodex.Word.Classes
 
         public static void FormatAbbreviation(ContentControl contentControl)
         {
-            object missing = System.Reflection.Missing.Value;
-
             //zugehörige Formate anlegen, falls sie noch nicht existieren
             try
             {

@@ -159,12 +159,10 @@ namespace prinelio.belvodex.Word.Dialogs
                 decimal code = Convert.ToDecimal(symbol.CharNum);
                 if (code < 0)
                 {
-                    code = (decimal)65536 + code;
+                    code = 65536 + code;
                 }
                 ushort n = (ushort) code;
-                string s = n.ToString("X4"); //As HEX Value
-                int i = Convert.ToInt32(s, 16);
-                this.ShortNameEntry.Text += char.ConvertFromUtf32(i);
+                this.ShortNameEntry.Text += char.ConvertFromUtf32(n);
             }
         }
 

@@ -54,7 +54,7 @@ namespace prinelio.belvodex.Word.Dialogs
 
             // Erstellung einer Kopie durch Neuanlage und Speichern unter neuem Namen
             Docu newDocument = new Docu(Globals.ThisAddIn.Application.Documents.Add(originalDocument.Fullname, Type.Missing, Type.Missing, Type.Missing));
-            newDocument.TemporaryFullname = NewFileFolder.Text.ToString() + "\\" + NewFileName.Text.ToString();
+            newDocument.TemporaryFullname = NewFileFolder.Text + "\\" + NewFileName.Text;
             newDocument.SaveAs(newDocument.TemporaryFullname);
 
             // Bilder einbetten (nur in der Kopie)

@@ -203,7 +203,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
 
                 int intChar;
 
-                intChar = Convert.ToInt32(Convert.ToUInt16(charVal).ToString("X4"), 16);
+                intChar = Convert.ToUInt16(charVal);
 
                 // append it to the text 
                 this.ShortName += char.ConvertFromUtf32(intChar);

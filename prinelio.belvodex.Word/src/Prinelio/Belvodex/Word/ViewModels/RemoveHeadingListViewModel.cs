@@ -25,7 +25,7 @@ namespace Prinelio.Belvodex.Word.ViewModels
                 for (int x = 1;x < 10; x++)
                 {
 
-                    headings.Add($"Überschrift {x.ToString()}");
+                    headings.Add($"Überschrift {x}");
                 }
 
                 return headings;
