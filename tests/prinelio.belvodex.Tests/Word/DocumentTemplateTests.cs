@@ -52,7 +52,8 @@ namespace prinelio.belvodex.Tests.Word
         {
             var doc = WordHost.Open("Text");
             List<string> messages;
-            using (var driver = new ModalDriver(Work<BackupDocument>(f => Click(f, "OK")), Press(DialogResult.OK)))
+            BackupDocument dialog = null;
+            using (var driver = new ModalDriver(Work<BackupDocument>(f => Click(dialog = f, "OK")), Press(DialogResult.OK)))
             {
                 WordHost.Call("SaveDocumentVersion");
                 messages = driver.Messages;
@@ -60,6 +61,8 @@ namespace prinelio.belvodex.Tests.Word
 
             Assert.Equal(new[] { "Bitte einen anderen Namen oder Ordner für die Kopie wählen." }, messages);
             Assert.False(File.Exists(doc.Path + @"\" + doc.Name));
+            // the dialog that owned the message is disposed: finalized later, it ended the host
+            Assert.True(dialog.IsDisposed);
         }
 
         /// <summary>The source section's settings, by the option that copies them.</summary>

@@ -192,8 +192,10 @@ namespace prinelio.belvodex.Word.Classes
         public static void SaveDocumentVersion()
         {
 
-            BackupDocument dlg = new BackupDocument();
-            dlg.ShowDialog();
+            using (BackupDocument dlg = new BackupDocument())
+            {
+                dlg.ShowDialog();
+            }
         }
 
         public static void ShowBibliographicManagerDialog()
