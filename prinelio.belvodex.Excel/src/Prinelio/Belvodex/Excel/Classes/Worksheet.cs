@@ -259,12 +259,18 @@ namespace prinelio.belvodex.Excel.Classes
             return false;
         }
 
+        // SpecialCells einer einzelnen Zelle durchsucht den ganzen benutzten Bereich: die Zelle selbst wird dann geprüft
+        private dynamic SelectedFormulaCells()
+        {
+            var selection = Globals.ThisAddIn.Application.Selection;
+            return selection.CountLarge == 1 ? selection : selection.SpecialCells(Excel.XlCellType.xlCellTypeFormulas);
+        }
+
         public void ConvertFormulaToValue()
         {
             if (UI.Ribbon.UseSelection)
             {
-                // SpecialCells einer einzelnen Zelle durchsucht den ganzen benutzten Bereich
-                foreach (var _cell in Globals.ThisAddIn.Application.Selection.CountLarge == 1 ? Globals.ThisAddIn.Application.Selection : Globals.ThisAddIn.Application.Selection.SpecialCells(Excel.XlCellType.xlCellTypeFormulas))
+                foreach (var _cell in SelectedFormulaCells())
                 {
                     Excel.Range cell = (Excel.Range)_cell;
                     if (cell.HasFormula)
@@ -287,8 +293,7 @@ namespace prinelio.belvodex.Excel.Classes
         {
             if (UI.Ribbon.UseSelection)
             {
-                // SpecialCells einer einzelnen Zelle durchsucht den ganzen benutzten Bereich
-                foreach (var _cell in Globals.ThisAddIn.Application.Selection.CountLarge == 1 ? Globals.ThisAddIn.Application.Selection : Globals.ThisAddIn.Application.Selection.SpecialCells(Excel.XlCellType.xlCellTypeFormulas))
+                foreach (var _cell in SelectedFormulaCells())
                 {
                     Excel.Range cell = (Excel.Range)_cell;
                     if (cell.HasFormula)
@@ -311,8 +316,7 @@ namespace prinelio.belvodex.Excel.Classes
         {
             if (UI.Ribbon.UseSelection)
             {
-                // SpecialCells einer einzelnen Zelle durchsucht den ganzen benutzten Bereich
-                foreach (var _cell in Globals.ThisAddIn.Application.Selection.CountLarge == 1 ? Globals.ThisAddIn.Application.Selection : Globals.ThisAddIn.Application.Selection.SpecialCells(Excel.XlCellType.xlCellTypeFormulas))
+                foreach (var _cell in SelectedFormulaCells())
                 {
                     Excel.Range cell = (Excel.Range)_cell;
                     if (cell.HasFormula)
@@ -335,8 +339,7 @@ namespace prinelio.belvodex.Excel.Classes
         {
             if (UI.Ribbon.UseSelection)
             {
-                // SpecialCells einer einzelnen Zelle durchsucht den ganzen benutzten Bereich
-                foreach (var _cell in Globals.ThisAddIn.Application.Selection.CountLarge == 1 ? Globals.ThisAddIn.Application.Selection : Globals.ThisAddIn.Application.Selection.SpecialCells(Excel.XlCellType.xlCellTypeFormulas))
+                foreach (var _cell in SelectedFormulaCells())
                 {
                     Excel.Range cell = (Excel.Range)_cell;
                     if (cell.HasFormula)
@@ -359,8 +362,7 @@ namespace prinelio.belvodex.Excel.Classes
         {
             if (UI.Ribbon.UseSelection)
             {
-                // SpecialCells einer einzelnen Zelle durchsucht den ganzen benutzten Bereich
-                foreach (var _cell in Globals.ThisAddIn.Application.Selection.CountLarge == 1 ? Globals.ThisAddIn.Application.Selection : Globals.ThisAddIn.Application.Selection.SpecialCells(Excel.XlCellType.xlCellTypeFormulas))
+                foreach (var _cell in SelectedFormulaCells())
                 {
                     Excel.Range cell = (Excel.Range)_cell;
                     if (cell.HasFormula)
